@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using elevator_desktop.Code;
 using elevator_desktop.Models;
 using elevator_desktop.Services;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using elevator_desktop.Common.Forms;
 using elevator_desktop.Services;
 using elevator_desktop.Models;
 

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using elevator_desktop.Forms.Shared;
 using elevator_desktop.Models;
 using elevator_desktop.Services;
 using System;

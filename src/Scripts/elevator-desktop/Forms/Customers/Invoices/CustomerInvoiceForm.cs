@@ -650,7 +650,7 @@ namespace elevator_desktop.Forms.Customers.Invoices
                     { "total_amount", _invoiceItems.Sum(x => (x.quantity ?? 0) * (x.unit_price ?? 0)) - _invoiceItems.Sum(x => x.discount_amount ?? 0) + _invoiceItems.Sum(x => x.tax_amount ?? 0) },
                     { "status", status },
                     { "notes", txtNotes.Text },
-                    { "attachment_path", txtAttachment.Text },
+                    { "attachment", txtAttachment.Text },
                     { "items", _invoiceItems.Select(x => new Dictionary<string, object>
                         {
                             { "item_id", x.item_id },

@@ -1,0 +1,12 @@
+namespace elevator_desktop.Models
+{
+    public class AccountingPeriod
+    {
+        public int id { get; set; }
+        public string name { get; set; }
+        public string start_date { get; set; }
+        public string end_date { get; set; }
+        public string status { get; set; }
+        public FiscalYear fiscal_year { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+namespace elevator_desktop.Models
+{
+    public class CostCenter
+    {
+        public int id { get; set; }
+        public string code { get; set; }
+        public string name { get; set; }
+        public string name_ar { get; set; }
+        public string description { get; set; }
+        public decimal? budget { get; set; }
+        public string status { get; set; }
+        public string center_type { get; set; }
+        public CostCenterType type { get; set; }
+        public CostCenterCategory category { get; set; }
+        public CostCenter parent { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+
+namespace elevator_desktop.Models
+{
+    public class CustomerInvoiceReturn
+    {
+        public int id { get; set; }
+        public int customer_id { get; set; }
+        public int customer_invoice_id { get; set; }
+        public string return_number { get; set; }
+        public DateTime return_date { get; set; }
+        public string status { get; set; }
+        public string notes { get; set; }
+        public List<CustomerInvoiceReturnItem> items { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace elevator_desktop.Models
+{
+    public class TreasuryDependencies
+    {
+        public List<Branch> branches { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+
+namespace elevator_desktop.Models
+{
+    public class User
+    {
+        public int id { get; set; }
+        public string name { get; set; }
+        public string email { get; set; }
+        public int? company_id { get; set; }
+        public Company company { get; set; }
+        public List<Role> roles { get; set; }
+        public List<string> permissions { get; set; }
+    }
+}
