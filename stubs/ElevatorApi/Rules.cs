@@ -1,0 +1,203 @@
+// A stand-in for the Laravel back end, written for this project: the members computed on records, the
+// actions on one record and the reports, all worked out from the stored records.
+// A customer invoice's journal entry takes its accounts from the chart of accounts by code:
+// 1103 receivables (debited with the invoice's total), 4101 sales (credited with its net) and
+// 2103 VAT (credited with its tax). Its inventory issuance issues the invoice's lines from the first warehouse.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace ElevatorApi
+{
+    using Row = Dictionary<string, object>;
+
+    public sealed partial class ApiServer
+    {
+        private List<Row> T(string table) => _store.Table(table);
+        private static string S(Row row, string key) => Convert.ToString(Store.Get(row, key));
+        private static bool Is(Row row, string key, object value) => S(row, key) == Convert.ToString(value);
+        private static bool Listed(Row row, string key, object id) =>
+            ((Store.Get(row, key) as System.Collections.IEnumerable)?.Cast<object>() ?? new object[0]).Any(i => Convert.ToString(i) == Convert.ToString(id));
+
+        /// <summary>Moves a record from one status to another, refusing any other start.</summary>
+        private Func<Row, Row, Row, Answer> Move(string table, string from, string to, string refusal) => (row, body, user) =>
+        {
+            if (!Is(row, "status", from)) return Answer.Fail(422, refusal);
+            row["status"] = to;
+            return Answer.Ok(_store.Present(table, row));
+        };
+
+        private void AddRules()
+        {
+            _store.Extras["users"] = user =>
+            {
+                var roles = T("roles").Where(r => Listed(user, "role_ids", r["id"])).ToList();
+                user["roles"] = roles;
+                user["permissions"] = roles.SelectMany(r => ((System.Collections.IEnumerable)Store.Get(r, "permissions")).Cast<object>()).Distinct().ToList();
+            };
+            _store.Extras["warehouses"] = w => w["managers"] = T("users").Where(u => Listed(w, "manager_ids", u["id"])).Select(u => _store.Present("users", u)).ToList();
+            _store.Extras["fiscal-years"] = y => y["accounting_periods"] = T("accounting-periods").Where(p => Is(p, "fiscal_year_id", y["id"])).ToList();
+            _store.Extras["journal-entries"] = e =>
+            {
+                e["total_debit"] = Store.Children(e, "details").Sum(d => Store.Num(Store.Get(d, "debit_amount")));
+                e["total_credit"] = Store.Children(e, "details").Sum(d => Store.Num(Store.Get(d, "credit_amount")));
+            };
+            _store.Extras["inventory-documents"] = d =>
+            {
+                d["warehouse_name"] = Store.Get(d, "from_warehouse_name") ?? Store.Get(d, "to_warehouse_name");
+                d["items_count"] = Store.Children(d, "items").Count;
+                foreach (var line in Store.Children(d, "items"))
+                    if (!line.ContainsKey("total_cost")) line["total_cost"] = Store.Num(Store.Get(line, "quantity")) * Store.Num(Store.Get(line, "unit_cost"));
+            };
+            _store.Extras["treasuries"] = t => t["current_balance"] = TreasuryMoves(t).Select(m => m["balance_after"]).Last();
+            _store.Extras["customer-invoices"] = i => i["contract_title"] = Store.Get(Store.Get(i, "customer_contract") as Row ?? new Row(), "title");
+
+            _actions["journal-entries/post"] = Move("journal-entries", "draft", "posted", "لا يمكن ترحيل إلا القيود المسودة");
+            _actions["journal-entries/approve"] = Move("journal-entries", "posted", "approved", "لا يمكن اعتماد إلا القيود المرحلة");
+            _actions["journal-entries/reject"] = Move("journal-entries", "posted", "rejected", "لا يمكن رفض إلا القيود المرحلة");
+            _deleteGuards["journal-entries"] = e => Is(e, "status", "draft") ? null : "لا يمكن حذف إلا القيود المسودة";
+            _actions["accounting-periods/close"] = Move("accounting-periods", "open", "closed", "الفترة مغلقة بالفعل");
+            _actions["fiscal-years/status"] = (year, body, user) =>
+            {
+                year["status"] = Store.Get(body, "status");
+                if (Is(year, "status", "closed"))
+                    foreach (var period in T("accounting-periods").Where(p => Is(p, "fiscal_year_id", year["id"]))) period["status"] = "closed";
+                return Answer.Ok(_store.Present("fiscal-years", year));
+            };
+            _actions["customer-invoices/send"] = (invoice, body, user) =>
+            {
+                invoice["status"] = "sent";
+                return Answer.Ok(_store.Present("customer-invoices", invoice));
+            };
+            _actions["customer-invoices/journal-entry"] = InvoiceJournalEntry;
+            _actions["customer-invoices/inventory-issuance"] = InvoiceIssuance;
+
+            _reports["trial-balance"] = q => TrialBalance(_store.Find("fiscal-years", q["fiscal_year_id"]), _store.Find("accounting-periods", q["accounting_period_id"]));
+            _reports["stock-balances"] = q => StockBalances(q["warehouse_id"]);
+            _reports["treasury"] = q =>
+            {
+                var treasury = _store.Find("treasuries", q["treasury_id"]);
+                DateTime? from = Store.Date(q["from"]), to = Store.Date(q["to"]);
+                var moves = treasury == null ? new List<Row>() : TreasuryMoves(treasury);
+                bool Before(Row m) => Is(m, "transaction_type", "initial") || Store.Date(m["date"]) < from;
+                var shown = moves.Where(m => (from == null || !Before(m)) && (to == null || Is(m, "transaction_type", "initial") || Store.Date(m["date"]) <= to)).ToList();
+                decimal opening = shown.Count > 0 ? (decimal)shown[0]["balance_before"] : moves.Where(Before).Select(m => (decimal)m["balance_after"]).LastOrDefault();
+                return new Row
+                {
+                    ["treasury"] = treasury == null ? null : _store.Present("treasuries", treasury),
+                    ["opening_balance"] = opening,
+                    ["closing_balance"] = shown.Count > 0 ? (decimal)shown.Last()["balance_after"] : opening,
+                    ["transactions"] = shown,
+                };
+            };
+        }
+
+        /// <summary>A treasury's movements in date order, its opening balance first, each with the balance before and after.</summary>
+        private List<Row> TreasuryMoves(Row treasury)
+        {
+            var moves = new List<Row>();
+            void Add(Row source, string dateKey, string type, string amountKey, int sign) => moves.Add(new Row
+            {
+                ["date"] = S(source, dateKey), ["created_at"] = S(source, dateKey), ["transaction_type"] = type, ["transaction_id"] = source["id"],
+                ["amount"] = Store.Num(Store.Get(source, amountKey)), ["sign"] = sign, ["description"] = Store.Get(source, "description"),
+            });
+            foreach (var d in T("treasury-deposits").Where(d => Is(d, "treasury_id", treasury["id"]) && !Is(d, "status", "rejected"))) Add(d, "deposit_date", "deposit", "amount", 1);
+            foreach (var p in T("treasury-payments").Where(p => Is(p, "treasury_id", treasury["id"]))) Add(p, "payment_date", "payment", "amount", -1);
+            foreach (var t in T("treasury-transfers").Where(t => Is(t, "from_treasury_id", treasury["id"]))) Add(t, "transfer_date", "transfer_out", "amount", -1);
+            foreach (var t in T("treasury-transfers").Where(t => Is(t, "to_treasury_id", treasury["id"]))) Add(t, "transfer_date", "transfer_in", "amount", 1);
+            moves = moves.OrderBy(m => Store.Date(m["date"]) ?? DateTime.MaxValue).ToList();
+            moves.Insert(0, new Row { ["date"] = null, ["created_at"] = S(treasury, "created_at"), ["transaction_type"] = "initial", ["transaction_id"] = treasury["id"], ["amount"] = Store.Num(Store.Get(treasury, "initial_balance")), ["sign"] = 1, ["description"] = "رصيد افتتاحي" });
+            decimal balance = 0;
+            foreach (var m in moves)
+            {
+                m["balance_before"] = balance;
+                m["balance_after"] = balance += (int)m["sign"] * (decimal)m["amount"];
+            }
+            return moves;
+        }
+
+        private Row TrialBalance(Row year, Row period)
+        {
+            DateTime? from = Store.Date(Store.Get(period ?? year ?? new Row(), "start_date")), to = Store.Date(Store.Get(period ?? year ?? new Row(), "end_date"));
+            var lines = T("journal-entries")
+                .Where(e => (Is(e, "status", "posted") || Is(e, "status", "approved")) && (from == null || Store.Date(e["entry_date"]) >= from) && (to == null || Store.Date(e["entry_date"]) <= to))
+                .SelectMany(e => Store.Children(e, "details"));
+            var balances = lines.GroupBy(d => S(d, "account_id")).Select(g =>
+            {
+                var account = _store.Find("chart-of-accounts", g.Key) ?? new Row();
+                decimal net = g.Sum(d => Store.Num(Store.Get(d, "debit_amount")) - Store.Num(Store.Get(d, "credit_amount")));
+                return new Row { ["account_id"] = g.Key, ["account_code"] = S(account, "code"), ["account_name"] = S(account, "name"), ["debit_balance"] = Math.Max(net, 0), ["credit_balance"] = Math.Max(-net, 0) };
+            }).OrderBy(r => (string)r["account_code"]).ToList();
+            return new Row { ["balances"] = balances, ["total_debit"] = balances.Sum(b => (decimal)b["debit_balance"]), ["total_credit"] = balances.Sum(b => (decimal)b["credit_balance"]) };
+        }
+
+        /// <summary>Per item, the quantity that approved documents leave (in one warehouse, or in all), valued at the average cost of what was received.</summary>
+        private List<Row> StockBalances(string warehouseId)
+        {
+            var quantity = new Dictionary<string, decimal>();
+            var received = new Dictionary<string, decimal[]>();
+            foreach (var doc in T("inventory-documents").Where(d => Is(d, "status", "approved")))
+                foreach (var line in Store.Children(doc, "items"))
+                {
+                    string item = S(line, "item_id"), type = S(doc, "type");
+                    decimal n = Store.Num(Store.Get(line, "quantity"));
+                    void Count(string warehouseKey, int sign)
+                    {
+                        if (warehouseId != null && S(doc, warehouseKey) != warehouseId) return;
+                        quantity[item] = (quantity.TryGetValue(item, out var q) ? q : 0) + sign * n;
+                    }
+                    if (type == "issue" || type == "transfer") Count("from_warehouse_id", -1);
+                    if (type != "issue") Count("to_warehouse_id", 1);
+                    if (type != "issue" && type != "transfer")
+                    {
+                        if (!received.ContainsKey(item)) received[item] = new decimal[2];
+                        received[item][0] += n;
+                        received[item][1] += n * Store.Num(Store.Get(line, "unit_cost"));
+                    }
+                }
+            return quantity.Select(p =>
+            {
+                var item = _store.Find("items", p.Key) ?? new Row();
+                decimal cost = received.TryGetValue(p.Key, out var r) && r[0] != 0 ? r[1] / r[0] : 0;
+                return new Row
+                {
+                    ["item_id"] = Store.Get(item, "id"), ["name"] = S(item, "name"), ["current_quantity"] = p.Value,
+                    ["primary_unit_name"] = S(_store.Find("units", Store.Get(item, "primary_unit_id")) ?? new Row(), "name"),
+                    ["unit_cost"] = cost, ["total_value"] = p.Value * cost,
+                };
+            }).ToList();
+        }
+
+        private Answer InvoiceJournalEntry(Row invoice, Row body, Row user)
+        {
+            Row Account(string code) => T("chart-of-accounts").FirstOrDefault(a => Is(a, "code", code));
+            Row receivables = Account("1103"), sales = Account("4101"), vat = Account("2103");
+            if (receivables == null || sales == null || vat == null)
+                return Answer.Fail(422, "حسابات العملاء (1103) والمبيعات (4101) والضريبة (2103) غير معرفة في دليل الحسابات");
+            decimal total = Store.Num(Store.Get(invoice, "total_amount")), tax = Store.Num(Store.Get(invoice, "tax_amount"));
+            Row Line(Row account, decimal debit, decimal credit) => new Row { ["account_id"] = account["id"], ["description"] = "فاتورة " + S(invoice, "invoice_number"), ["debit_amount"] = debit, ["credit_amount"] = credit };
+            var entry = _store.Insert("journal-entries", new Row
+            {
+                ["reference_number"] = "JE-" + S(invoice, "invoice_number"), ["entry_date"] = Store.Get(invoice, "invoice_date"),
+                ["description"] = "قيد فاتورة العميل " + S(invoice, "invoice_number"), ["status"] = "draft",
+                ["customer_invoice_id"] = invoice["id"], ["company_id"] = Store.Get(invoice, "company_id"), ["created_by"] = user["id"],
+                ["details"] = new List<object> { Line(receivables, total, 0), Line(sales, 0, total - tax), Line(vat, 0, tax) },
+            });
+            return Answer.Ok(_store.Present("journal-entries", entry), 201);
+        }
+
+        private Answer InvoiceIssuance(Row invoice, Row body, Row user)
+        {
+            var warehouse = T("warehouses").FirstOrDefault();
+            if (warehouse == null) return Answer.Fail(422, "لا يوجد مخزن للصرف منه");
+            var document = _store.Insert("inventory-documents", new Row
+            {
+                ["document_number"] = "ISS-" + S(invoice, "invoice_number"), ["type"] = "issue", ["document_date"] = Store.Get(invoice, "invoice_date"),
+                ["status"] = "draft", ["from_warehouse_id"] = warehouse["id"], ["recipient_name"] = Store.Get(_store.Find("customers", Store.Get(invoice, "customer_id")) ?? new Row(), "name"),
+                ["notes"] = "صرف فاتورة العميل " + S(invoice, "invoice_number"), ["customer_invoice_id"] = invoice["id"], ["created_by"] = user["id"],
+                ["items"] = Store.Children(invoice, "items").Select(i => (object)new Row { ["item_id"] = Store.Get(i, "item_id"), ["unit_id"] = Store.Get(i, "item_unit_id"), ["quantity"] = Store.Get(i, "quantity"), ["unit_cost"] = 0m }).ToList(),
+            });
+            return Answer.Ok(_store.Present("inventory-documents", document), 201);
+        }
+    }
+}

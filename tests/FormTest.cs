@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Web.Script.Serialization;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using elevator_desktop.Helpers;
+using elevator_desktop.Models;
+using ElevatorApi;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace elevator_desktop.Tests
+{
+    /// <summary>
+    /// A form's job against the server stand-in: a fresh server, logged in as its admin; the test's body
+    /// runs on one UI thread, where message boxes are answered (Answer) and their texts kept (Messages),
+    /// and other modal windows are handed to OnDialog.
+    /// </summary>
+    public abstract class FormTest : IDisposable
+    {
+        private static readonly BlockingCollection<Action> Queue = new BlockingCollection<Action>();
+        private static readonly JavaScriptSerializer Json = new JavaScriptSerializer();
+        protected readonly ApiServer Server;
+        protected readonly List<string> Messages = new List<string>();
+        protected DialogResult Answer = DialogResult.Yes;
+        protected Func<Form, bool> OnDialog = f => false;
+
+        static FormTest()
+        {
+            var thread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                foreach (var work in Queue.GetConsumingEnumerable()) work();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        protected FormTest()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Server = new ApiServer(port);
+            Server.Start();
+            SessionManager.ApiBaseUrl = $"http://127.0.0.1:{port}/api/";
+            LogIn(ApiServer.DefaultEmail, ApiServer.DefaultPassword);
+        }
+
+        public void Dispose()
+        {
+            Ui(() => { foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose(); });
+            SessionManager.Logout();
+            SessionManager.CurrentCompany = null;
+            Server.Dispose();
+        }
+
+        protected void LogIn(string email, string password)
+        {
+            var data = (Dictionary<string, object>)Call("POST", "desktop/login", new { email, password });
+            SessionManager.Token = (string)data["token"];
+            SessionManager.User = Json.ConvertToType<User>(data["user"]);
+        }
+
+        /// <summary>Calls the server as the logged-in user and answers the response's data.</summary>
+        protected object Call(string method, string path, object body = null)
+        {
+            using (var web = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                web.Headers[HttpRequestHeader.ContentType] = "application/json";
+                if (SessionManager.Token != null) web.Headers[HttpRequestHeader.Authorization] = "Bearer " + SessionManager.Token;
+                string url = SessionManager.ApiBaseUrl + path;
+                string text = method == "GET" ? web.DownloadString(url) : web.UploadString(url, method, Json.Serialize(body ?? new { }));
+                return Json.Deserialize<Dictionary<string, object>>(text)["data"];
+            }
+        }
+
+        protected Dictionary<string, object> Post(string path, object body) => (Dictionary<string, object>)Call("POST", path, body);
+        protected Dictionary<string, object> Get(string path) => (Dictionary<string, object>)Call("GET", path);
+        protected static int Id(Dictionary<string, object> record) => (int)record["id"];
+
+        /// <summary>Runs the body on the UI thread, with message boxes and modal windows watched.</summary>
+        protected void Ui(Action body)
+        {
+            Exception error = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                Queue.Add(() =>
+                {
+                    var watcher = new System.Windows.Forms.Timer { Interval = 50 };
+                    watcher.Tick += (s, e) => Watch();
+                    watcher.Start();
+                    try { body(); } catch (Exception ex) { error = ex; }
+                    watcher.Dispose();
+                    done.Set();
+                });
+                done.Wait();
+            }
+            if (error != null) throw new AggregateException(error);
+        }
+
+        private void Watch()
+        {
+            foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (form.GetType().Name == "MessageBoxForm")
+                {
+                    Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                    form.DialogResult = Answer;
+                }
+                else if (form.Modal && form.Visible && OnDialog(form)) form.Close();
+            }
+        }
+
+        /// <summary>Lets the UI work until the condition holds; false if ten seconds pass first.</summary>
+        protected static bool Pump(Func<bool> until)
+        {
+            var end = DateTime.Now.AddSeconds(10);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                if (until()) return true;
+                Thread.Sleep(10);
+            }
+            return false;
+        }
+
+        protected static void Settle()
+        {
+            var end = DateTime.Now.AddMilliseconds(400);
+            while (DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+
+        protected static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.FlattenHierarchy)?.GetValue(owner)
+            ?? (T)owner.GetType().BaseType.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+        protected static DataGridView Table(GridControl grid) => grid.Controls.OfType<DataGridView>().First();
+
+        /// <summary>The grid's rows as the user sees them: each cell's text.</summary>
+        protected static List<string[]> Rows(GridControl grid) =>
+            Table(grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToList();
+
+        protected static int Column(GridControl grid, string caption) =>
+            Table(grid).Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == caption).Index;
+
+        /// <summary>Clicks a grid cell where the user would: on the n-th of its buttons, or on the cell.</summary>
+        protected static void Click(GridControl grid, int row, string caption, int button = 0, int buttons = 1)
+        {
+            var table = Table(grid);
+            int column = Column(grid, caption);
+            int x = table.Columns[column].Width * (2 * button + 1) / (2 * buttons);
+            var args = new DataGridViewCellMouseEventArgs(column, row, x, 5, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            typeof(DataGridView).GetMethod("OnCellMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(table, new object[] { args });
+            typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(table, new object[] { args });
+        }
+
+        protected static void DoubleClick(GridControl grid, int row)
+        {
+            var table = Table(grid);
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(table, new object[] { new DataGridViewCellEventArgs(0, row) });
+        }
+    }
+}
