@@ -13,6 +13,7 @@ using DevExpress.XtraGrid;
 using elevator_desktop.Helpers;
 using elevator_desktop.Models;
 using ElevatorApi;
+using Xunit;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -31,12 +32,16 @@ namespace elevator_desktop.Tests
         protected readonly List<string> Messages = new List<string>();
         protected DialogResult Answer = DialogResult.Yes;
         protected Func<Form, bool> OnDialog = f => false;
+        private Exception _watchError;
+        private static FormTest current;
 
         static FormTest()
         {
             var thread = new Thread(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+                Application.ThreadException += (s, e) => current._watchError = current._watchError ?? e.Exception;
                 foreach (var work in Queue.GetConsumingEnumerable()) work();
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
@@ -91,6 +96,7 @@ namespace elevator_desktop.Tests
         protected void Ui(Action body)
         {
             Exception error = null;
+            current = this;
             using (var done = new ManualResetEventSlim())
             {
                 Queue.Add(() =>
@@ -100,6 +106,7 @@ namespace elevator_desktop.Tests
                     watcher.Start();
                     try { body(); } catch (Exception ex) { error = ex; }
                     watcher.Dispose();
+                    error = error ?? _watchError;
                     done.Set();
                 });
                 done.Wait();
@@ -108,6 +115,11 @@ namespace elevator_desktop.Tests
         }
 
         private void Watch()
+        {
+            try { WatchForms(); } catch (Exception ex) { _watchError = _watchError ?? ex; }
+        }
+
+        private void WatchForms()
         {
             foreach (var form in Application.OpenForms.Cast<Form>().ToList())
             {
@@ -148,6 +160,22 @@ namespace elevator_desktop.Tests
         /// <summary>The grid's rows as the user sees them: each cell's text.</summary>
         protected static List<string[]> Rows(GridControl grid) =>
             Table(grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToList();
+
+        /// <summary>Shows a list form and answers its grid's rows once that many have loaded.</summary>
+        protected static List<string[]> Shown(Form form, int rows)
+        {
+            form.Show();
+            var grid = Field<GridControl>(form, "gridControl1");
+            Assert.True(Pump(() => Rows(grid).Count == rows));
+            return Rows(grid);
+        }
+
+        /// <summary>Saves an edit form: its save button, then waits for it to close after saving.</summary>
+        protected static void Save(Form form)
+        {
+            Field<DevExpress.XtraEditors.SimpleButton>(form, "btnSave").PerformClick();
+            Assert.True(Pump(() => form.IsDisposed || !form.Visible));
+        }
 
         protected static int Column(GridControl grid, string caption) =>
             Table(grid).Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == caption).Index;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace elevator_desktop.Models
 {
@@ -11,5 +12,7 @@ namespace elevator_desktop.Models
         public Company company { get; set; }
         public List<Role> roles { get; set; }
         public List<string> permissions { get; set; }
+        public string CompanyName => company?.name;
+        public string RoleNames => roles == null ? "" : string.Join("، ", roles.Select(r => r.name));
     }
 }

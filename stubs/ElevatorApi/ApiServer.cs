@@ -46,13 +46,16 @@ namespace ElevatorApi
         /// <summary>Why a record may not be deleted, if it may not.</summary>
         private readonly Dictionary<string, Func<Row, string>> _deleteGuards = new Dictionary<string, Func<Row, string>>();
 
+        private volatile bool _stopped;
         public int Port { get; }
 
         public ApiServer(int port = 8000, string adminEmail = DefaultEmail, string adminPassword = DefaultPassword)
         {
             Port = port;
             _listener.Prefixes.Add($"http://127.0.0.1:{port}/");
-            var admin = _store.Insert("roles", new Row { ["name"] = "admin", ["permissions"] = new List<object>() });
+            var permissions = new List<object> { "view-invoice", "create-return", "view-payments", "edit-invoice", "create-journal", "create-issuance", "delete-invoice", "send-invoice" };
+            foreach (var permission in permissions) _store.Insert("permissions", new Row { ["name"] = permission });
+            var admin = _store.Insert("roles", new Row { ["name"] = "admin", ["permissions"] = permissions });
             _store.Insert("users", new Row { ["name"] = "مدير النظام", ["email"] = adminEmail, ["password"] = adminPassword, ["role_ids"] = new List<object> { admin["id"] } });
             AddRules();
         }
@@ -62,20 +65,23 @@ namespace ElevatorApi
             _listener.Start();
             new Thread(() =>
             {
-                while (_listener.IsListening)
+                while (!_stopped)
                 {
                     try
                     {
                         var context = _listener.GetContext();
                         ThreadPool.QueueUserWorkItem(_ => Handle(context));
                     }
-                    catch (HttpListenerException) { }
-                    catch (ObjectDisposedException) { }
+                    catch (Exception) when (_stopped) { }
                 }
             }) { IsBackground = true }.Start();
         }
 
-        public void Dispose() => _listener.Close();
+        public void Dispose()
+        {
+            _stopped = true;
+            _listener.Close();
+        }
 
         private void Handle(HttpListenerContext context)
         {

@@ -64,6 +64,13 @@ namespace ElevatorApi
                     foreach (var period in T("accounting-periods").Where(p => Is(p, "fiscal_year_id", year["id"]))) period["status"] = "closed";
                 return Answer.Ok(_store.Present("fiscal-years", year));
             };
+            _actions["users/assign-role"] = (user, body, current) =>
+            {
+                var role = _store.Find("roles", Store.Get(body, "role_id"));
+                if (role == null) return Answer.Fail(422, "The given data was invalid.", new Dictionary<string, object> { ["role_id"] = new[] { "The selected role_id is invalid." } });
+                if (!Listed(user, "role_ids", role["id"])) user["role_ids"] = ((System.Collections.IEnumerable)Store.Get(user, "role_ids") ?? new object[0]).Cast<object>().Concat(new[] { role["id"] }).ToList();
+                return Answer.Ok(_store.Present("users", user));
+            };
             _actions["customer-invoices/send"] = (invoice, body, user) =>
             {
                 invoice["status"] = "sent";

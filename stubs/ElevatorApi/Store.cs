@@ -32,6 +32,9 @@ namespace ElevatorApi
             ["treasury-deposits"] = new[] { "treasury_id", "account_id", "amount" },
             ["branches"] = new[] { "name" },
             ["companies"] = new[] { "name" },
+            ["users"] = new[] { "email", "password" },
+            ["roles"] = new[] { "name" },
+            ["permissions"] = new[] { "name" },
             ["suppliers"] = new[] { "name" },
             ["customers"] = new[] { "name" },
             ["customer-contracts"] = new[] { "customer_id", "contract_number" },
@@ -44,6 +47,8 @@ namespace ElevatorApi
         public static readonly Dictionary<string, string[]> Unique = new Dictionary<string, string[]>
         {
             ["customer-invoices"] = new[] { "invoice_number" },
+            ["users"] = new[] { "email" },
+            ["roles"] = new[] { "name" },
         };
 
         /// <summary>What a field "x_id" points at: the resource of x (a table-specific entry first).</summary>

@@ -51,6 +51,18 @@ namespace elevator_desktop.Forms.Common
         }
 
         /// <summary>
+        /// حقل اختيار من قائمة سجلات تعرض الاسم وتحفظ المعرف
+        /// </summary>
+        protected LookUpEdit AddLookup(string caption, string nullText)
+        {
+            var lookup = AddField(caption, new LookUpEdit());
+            lookup.Properties.DisplayMember = "name";
+            lookup.Properties.ValueMember = "id";
+            lookup.Properties.NullText = nullText;
+            return lookup;
+        }
+
+        /// <summary>
         /// يعيد false ويعرض التنبيه إذا كان الحقل المطلوب فارغاً
         /// </summary>
         protected static bool Required(string value, string message)
