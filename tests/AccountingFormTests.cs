@@ -3,7 +3,10 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using elevator_desktop.Forms.Accounting.AccountCategories;
 using elevator_desktop.Forms.Accounting.AccountingPeriods;
+using elevator_desktop.Forms.Accounting.ChartOfAccounts;
+using elevator_desktop.Forms.Accounting.FiscalYears;
 using elevator_desktop.Forms.Accounting.JournalEntries;
 using elevator_desktop.Forms.Accounting.Ledger;
 using Xunit;
@@ -12,7 +15,8 @@ namespace elevator_desktop.Tests
 {
     public class AccountingFormTests : FormTest
     {
-        private int Account(string code, string name) => Id(Post("desktop/chart-of-accounts", new { code, name, is_active = true }));
+        private int Account(string code, string name, string type = null, int? parent = null) => Id(Post("desktop/chart-of-accounts", new { code, name, type, parent_id = parent, is_active = true }));
+        private int Year(string name, string start, string end) => Id(Post("desktop/fiscal-years", new { name, start_date = start, end_date = end, status = "active" }));
 
         private int Entry(string reference, string date, string status, params object[] details) =>
             Id(Post("desktop/journal-entries", new { reference_number = reference, entry_date = date, description = "قيد " + reference, status, details }));
@@ -145,6 +149,157 @@ namespace elevator_desktop.Tests
                 Assert.True(Pump(() => periods.Items.Count == 1));
                 Field<SimpleButton>(form, "btnShow").PerformClick();
                 Assert.True(Pump(() => Rows(grid).Count == 0 && Field<LabelControl>(form, "lblSummary").Text.EndsWith(" 0.00")));
+            });
+        }
+    
+        [Fact]
+        public void ChartOfAccountsListAndTreeShowAccountsUnderTheirParents()
+        {
+            int assets = Account("1", "الأصول", "asset");
+            int current = Account("11", "الأصول المتداولة", "asset", assets);
+            Account("1101", "الصندوق", "asset", current);
+            Post("desktop/account-categories", new { name = "حسابات نقدية" });
+            Post("desktop/account-categories", new { name = "حسابات بنكية" });
+
+            Ui(() =>
+            {
+                Assert.Equal(new[] { "1101", "الصندوق", "أصول", "الأصول المتداولة" }, Shown(new ChartOfAccountListForm(), 3)[2]);
+                Assert.Equal("حسابات بنكية", Shown(new AccountCategoryListForm(), 2)[1][0]);
+                var tree = new ChartOfAccountsTreeForm();
+                tree.Show();
+                var nodes = Field<TreeView>(tree, "treeAccounts").Nodes;
+                Assert.True(Pump(() => nodes.Count == 1));
+                Assert.Equal("1101 - الصندوق", nodes[0].Nodes[0].Nodes[0].Text);
+                Assert.Equal("1 - الأصول", nodes[0].Text);
+            });
+        }
+
+        [Fact]
+        public void EntryListShowsEntriesAndReloadsAfterTheOpenedOneCloses()
+        {
+            int cash = Account("1101", "الصندوق");
+            Entry("JE-1", "2026-03-05", "draft", Line(cash, 250, 0), Line(cash, 0, 250));
+            Entry("JE-2", "2026-03-06", "posted", Line(cash, 10, 0));
+
+            Ui(() =>
+            {
+                var form = new JournalEntryListForm();
+                Assert.Equal(new[] { "JE-1", "2026-03-05", "قيد JE-1", "250.00", "250.00", "draft" }, Shown(form, 2)[0]);
+                OnDialog = dialog =>
+                {
+                    if (Field<LabelControl>(dialog, "lblRefValue").Text == "JE-1") Field<SimpleButton>(dialog, "btnDelete").PerformClick();
+                    return false;
+                };
+                DoubleClick(Field<GridControl>(form, "gridControl1"), 0);
+                Assert.True(Pump(() => Rows(Field<GridControl>(form, "gridControl1")).Count == 1));
+            });
+        }
+
+        [Fact]
+        public void YearAndPeriodListsShowTheirRecordsAndOpenTheirDetails()
+        {
+            int year = Year("سنة 2026", "2026-01-01", "2026-12-31");
+            Post("desktop/accounting-periods", new { fiscal_year_id = year, name = "يناير", start_date = "2026-01-01", end_date = "2026-01-31", status = "open" });
+
+            Ui(() =>
+            {
+                var opened = new System.Collections.Generic.List<string>();
+                OnDialog = dialog => { opened.Add(dialog.GetType().Name); return true; };
+                var years = new FiscalYearListForm();
+                Assert.Equal(new[] { "سنة 2026", "2026-01-01", "2026-12-31", "active" }, Shown(years, 1)[0]);
+                DoubleClick(Field<GridControl>(years, "gridControl1"), 0);
+                var periods = new AccountingPeriodListForm();
+                Assert.Equal(new[] { "يناير", "سنة 2026", "2026-01-01", "2026-01-31", "open" }, Shown(periods, 1)[0]);
+                DoubleClick(Field<GridControl>(periods, "gridControl1"), 0);
+                Assert.True(Pump(() => opened.Count == 2));
+                Assert.Equal(new[] { "FiscalYearDetailsForm", "AccountingPeriodDetailsForm" }, opened);
+            });
+        }
+
+        [Fact]
+        public void YearDetailsEditTheYearAddAPeriodAndCloseTheYearWithItsPeriods()
+        {
+            int year = Year("سنة 2026", "2026-01-01", "2026-12-31");
+
+            Ui(() =>
+            {
+                var form = new FiscalYearDetailsForm(year);
+                form.Show();
+                var name = Field<LabelControl>(form, "lblNameValue");
+                Assert.True(Pump(() => name.Text == "سنة 2026"));
+                var handled = new System.Collections.Generic.HashSet<Form>();
+                OnDialog = dialog =>
+                {
+                    if (!handled.Add(dialog)) return false;
+                    if (dialog is FiscalYearEditForm) Field<TextEdit>(dialog, "txtName").Text = "السنة المالية 2026";
+                    else Field<TextEdit>(dialog, "txtName").Text = "الربع الأول";
+                    Field<SimpleButton>(dialog, "btnSave").PerformClick();
+                    return false;
+                };
+                Field<SimpleButton>(form, "btnEdit").PerformClick();
+                Assert.True(Pump(() => name.Text == "السنة المالية 2026"));
+                Field<SimpleButton>(form, "btnAddPeriod").PerformClick();
+                var grid = Field<GridControl>(form, "gridPeriods");
+                Assert.True(Pump(() => Rows(grid).Count == 1));
+                Assert.Equal(new[] { "الربع الأول", "2026-01-01", "2026-12-31", "مفتوحة" }, Rows(grid)[0].Take(4));
+
+                Field<SimpleButton>(form, "btnCloseYear").PerformClick();
+                Assert.True(Pump(() => Field<LabelControl>(form, "lblStatusValue").Text == "مغلقة" && Rows(grid).FirstOrDefault()?[3] == "مغلقة"));
+                Assert.False(Field<SimpleButton>(form, "btnAddPeriod").Visible);
+            });
+        }
+
+        [Fact]
+        public void YearAndPeriodFormsRefuseAnEmptyName()
+        {
+            var year = new elevator_desktop.Models.FiscalYear { id = Year("سنة 2026", "2026-01-01", "2026-12-31"), name = "", start_date = "2026-01-01", end_date = "2026-12-31" };
+
+            Ui(() =>
+            {
+                foreach (Form form in new Form[] { new FiscalYearEditForm(year), new AccountingPeriodCreateForm(year) })
+                {
+                    form.Show();
+                    Field<SimpleButton>(form, "btnSave").PerformClick();
+                    Assert.False(form.IsDisposed);
+                }
+                Assert.Equal(new[] { "يرجى إدخال اسم السنة المالية", "يرجى إدخال اسم الفترة" }, Messages);
+            });
+            Assert.Equal("سنة 2026", Get($"desktop/fiscal-years/{year.id}")["name"]);
+        }
+
+        [Fact]
+        public void BalanceSheetAndIncomeStatementTotalPostedEntriesByAccountType()
+        {
+            Year("سنة 2026", "2026-01-01", "2026-12-31");
+            Year("سنة 2027", "2027-01-01", "2027-12-31");
+            int cash = Account("1101", "الصندوق", "asset"), loan = Account("2101", "قرض", "liability"), capital = Account("3101", "رأس المال", "equity");
+            int revenue = Account("4101", "الإيرادات", "revenue"), expense = Account("5101", "المصروفات", "expense");
+            Entry("JE-1", "2026-01-01", "posted", Line(cash, 1000, 0), Line(capital, 0, 1000));
+            Entry("JE-2", "2026-02-01", "approved", Line(cash, 500, 0), Line(loan, 0, 500));
+            Entry("JE-3", "2026-03-01", "posted", Line(cash, 300, 0), Line(revenue, 0, 300));
+            Entry("JE-4", "2026-04-01", "posted", Line(expense, 100, 0), Line(cash, 0, 100));
+            Entry("JE-5", "2026-04-02", "draft", Line(expense, 900, 0), Line(cash, 0, 900));
+
+            Ui(() =>
+            {
+                foreach (var (form, rows, summary, accounts) in new[]
+                {
+                    ((Form)new elevator_desktop.Forms.Accounting.Ledger.BalanceSheetForm(), 3, "إجمالي الأصول: 1,700.00 | إجمالي الخصوم: 500.00 | إجمالي حقوق الملكية: 1,000.00", "1101 الصندوق أصول 1,700.00"),
+                    (new elevator_desktop.Forms.Accounting.Ledger.IncomeStatementForm(), 2, "إجمالي الإيرادات: 300.00 | إجمالي المصروفات: 100.00 | صافي الدخل: 200.00", "4101 الإيرادات إيرادات 300.00"),
+                })
+                {
+                    form.Show();
+                    var years = form.Controls.OfType<PanelControl>().Single().Controls.OfType<LookUpEdit>().Single();
+                    var grid = Field<GridControl>(form, "gridControl1");
+                    Assert.True(Pump(() => years.EditValue != null));
+                    Field<SimpleButton>(form, "btnShow").PerformClick();
+                    Assert.True(Pump(() => Rows(grid).Count == rows));
+                    Assert.Equal(accounts, string.Join(" ", Rows(grid)[0]));
+                    Assert.Equal(summary, Field<LabelControl>(form, "lblSummary").Text);
+                    years.SelectedIndex = 1;
+                    Field<SimpleButton>(form, "btnShow").PerformClick();
+                    Assert.True(Pump(() => Rows(grid).Count == 0 && !Field<LabelControl>(form, "lblSummary").Text.Contains("1")));
+                }
             });
         }
     }

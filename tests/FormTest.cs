@@ -33,6 +33,7 @@ namespace elevator_desktop.Tests
         protected DialogResult Answer = DialogResult.Yes;
         protected Func<Form, bool> OnDialog = f => false;
         private Exception _watchError;
+        private bool _handling;
         private static FormTest current;
 
         static FormTest()
@@ -121,14 +122,24 @@ namespace elevator_desktop.Tests
 
         private void WatchForms()
         {
-            foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+            foreach (var form in Application.OpenForms.Cast<Form>().Reverse().ToList())
             {
                 if (form.GetType().Name == "MessageBoxForm")
                 {
                     Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
                     form.DialogResult = Answer;
                 }
-                else if (form.Modal && form.Visible && OnDialog(form)) form.Close();
+                else if (form.Modal && form.Visible && !_handling)
+                {
+                    // Handled as a message of its own, not inside this tick, so that what it opens is watched too.
+                    _handling = true;
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        try { if (!form.IsDisposed && OnDialog(form)) form.Close(); }
+                        catch (Exception ex) { _watchError = _watchError ?? ex; }
+                        _handling = false;
+                    }));
+                }
             }
         }
 

@@ -26,8 +26,11 @@ namespace elevator_desktop.Tests
             {
                 var form = new CompanyListForm();
                 Assert.Equal(new[] { "شركة المصاعد", "300", "", "011", "", "" }, Shown(form, 2)[0]);
+                bool saved = false;
                 OnDialog = dialog =>
                 {
+                    if (saved) return false;
+                    saved = true;
                     Field<TextEdit>(dialog, "txtPhone").Text = "012";
                     Field<SimpleButton>(dialog, "btnSave").PerformClick();
                     return false;

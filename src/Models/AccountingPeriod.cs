@@ -7,6 +7,8 @@ namespace elevator_desktop.Models
         public string start_date { get; set; }
         public string end_date { get; set; }
         public string status { get; set; }
+        public int fiscal_year_id { get; set; }
         public FiscalYear fiscal_year { get; set; }
+        public string FiscalYearName => fiscal_year?.name;
     }
 }

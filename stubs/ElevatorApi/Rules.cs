@@ -80,6 +80,8 @@ namespace ElevatorApi
             _actions["customer-invoices/inventory-issuance"] = InvoiceIssuance;
 
             _reports["trial-balance"] = q => TrialBalance(_store.Find("fiscal-years", q["fiscal_year_id"]), _store.Find("accounting-periods", q["accounting_period_id"]));
+            _reports["balance-sheet"] = q => Ledger(q["fiscal_year_id"], "asset", "liability", "equity");
+            _reports["income-statement"] = q => Ledger(q["fiscal_year_id"], "revenue", "expense");
             _reports["stock-balances"] = q => StockBalances(q["warehouse_id"]);
             _reports["treasury"] = q =>
             {
@@ -123,19 +125,42 @@ namespace ElevatorApi
             return moves;
         }
 
-        private Row TrialBalance(Row year, Row period)
+        /// <summary>Per account, debits less credits of the lines of posted or approved entries dated in the year or period.</summary>
+        private List<(Row account, decimal net)> AccountNets(Row year, Row period)
         {
             DateTime? from = Store.Date(Store.Get(period ?? year ?? new Row(), "start_date")), to = Store.Date(Store.Get(period ?? year ?? new Row(), "end_date"));
-            var lines = T("journal-entries")
+            return T("journal-entries")
                 .Where(e => (Is(e, "status", "posted") || Is(e, "status", "approved")) && (from == null || Store.Date(e["entry_date"]) >= from) && (to == null || Store.Date(e["entry_date"]) <= to))
-                .SelectMany(e => Store.Children(e, "details"));
-            var balances = lines.GroupBy(d => S(d, "account_id")).Select(g =>
+                .SelectMany(e => Store.Children(e, "details"))
+                .GroupBy(d => S(d, "account_id"))
+                .Select(g => (_store.Find("chart-of-accounts", g.Key) ?? new Row(), g.Sum(d => Store.Num(Store.Get(d, "debit_amount")) - Store.Num(Store.Get(d, "credit_amount")))))
+                .OrderBy(a => S(a.Item1, "code")).ToList();
+        }
+
+        private Row TrialBalance(Row year, Row period)
+        {
+            var balances = AccountNets(year, period).Select(a => new Row
             {
-                var account = _store.Find("chart-of-accounts", g.Key) ?? new Row();
-                decimal net = g.Sum(d => Store.Num(Store.Get(d, "debit_amount")) - Store.Num(Store.Get(d, "credit_amount")));
-                return new Row { ["account_id"] = g.Key, ["account_code"] = S(account, "code"), ["account_name"] = S(account, "name"), ["debit_balance"] = Math.Max(net, 0), ["credit_balance"] = Math.Max(-net, 0) };
-            }).OrderBy(r => (string)r["account_code"]).ToList();
+                ["account_id"] = Store.Get(a.account, "id"), ["account_code"] = S(a.account, "code"), ["account_name"] = S(a.account, "name"),
+                ["debit_balance"] = Math.Max(a.net, 0), ["credit_balance"] = Math.Max(-a.net, 0),
+            }).ToList();
             return new Row { ["balances"] = balances, ["total_debit"] = balances.Sum(b => (decimal)b["debit_balance"]), ["total_credit"] = balances.Sum(b => (decimal)b["credit_balance"]) };
+        }
+
+        /// <summary>The balances of the accounts of some types (debit-natured types count debits less credits, the others the reverse), with each type's total.</summary>
+        private Row Ledger(string fiscalYearId, params string[] types)
+        {
+            var accounts = AccountNets(_store.Find("fiscal-years", fiscalYearId), null).Where(a => types.Contains(S(a.account, "type")))
+                .Select(a => new Row
+                {
+                    ["account_code"] = S(a.account, "code"), ["account_name"] = S(a.account, "name"), ["type"] = S(a.account, "type"),
+                    ["balance"] = S(a.account, "type") == "asset" || S(a.account, "type") == "expense" ? a.net : -a.net,
+                }).ToList();
+            var report = new Row { ["accounts"] = accounts };
+            foreach (var (type, total) in new[] { ("asset", "total_assets"), ("liability", "total_liabilities"), ("equity", "total_equity"), ("revenue", "total_revenues"), ("expense", "total_expenses") })
+                report[total] = accounts.Where(a => Is(a, "type", type)).Sum(a => (decimal)a["balance"]);
+            report["net_income"] = (decimal)report["total_revenues"] - (decimal)report["total_expenses"];
+            return report;
         }
 
         /// <summary>Per item, the quantity that approved documents leave (in one warehouse, or in all), valued at the average cost of what was received.</summary>

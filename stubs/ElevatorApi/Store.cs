@@ -22,6 +22,7 @@ namespace ElevatorApi
             ["warehouses"] = new[] { "name" },
             ["inventory-documents"] = new[] { "type" },
             ["chart-of-accounts"] = new[] { "code", "name" },
+            ["account-categories"] = new[] { "name" },
             ["fiscal-years"] = new[] { "name", "start_date", "end_date" },
             ["accounting-periods"] = new[] { "fiscal_year_id", "name" },
             ["journal-entries"] = new[] { "entry_date" },
@@ -62,7 +63,7 @@ namespace ElevatorApi
             ["from_warehouse"] = "warehouses", ["to_warehouse"] = "warehouses", ["responsible_user"] = "users",
             ["user"] = "users", ["role"] = "roles",
             ["items:category"] = "item-categories", ["cost-centers:type"] = "cost-center-types",
-            ["cost-centers:category"] = "cost-center-categories",
+            ["cost-centers:category"] = "cost-center-categories", ["chart-of-accounts:category"] = "account-categories",
         };
 
         private static readonly Dictionary<string, string> NameKeys = new Dictionary<string, string> { ["item_unit"] = "unit_name" };
