@@ -167,7 +167,7 @@ namespace elevator_desktop.Tests
                 Assert.Equal("حسابات بنكية", Shown(new AccountCategoryListForm(), 2)[1][0]);
                 var tree = new ChartOfAccountsTreeForm();
                 tree.Show();
-                var nodes = Field<TreeView>(tree, "treeAccounts").Nodes;
+                var nodes = Field<TreeView>(tree, "treeView1").Nodes;
                 Assert.True(Pump(() => nodes.Count == 1));
                 Assert.Equal("1101 - الصندوق", nodes[0].Nodes[0].Nodes[0].Text);
                 Assert.Equal("1 - الأصول", nodes[0].Text);

@@ -7,6 +7,10 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using elevator_desktop.Forms.Treasury.Deposits;
+using elevator_desktop.Forms.Treasury.Payments;
+using elevator_desktop.Forms.Treasury.Reports;
+using elevator_desktop.Forms.Treasury.Transfers;
+using elevator_desktop.Forms.Treasury.Treasuries;
 using elevator_desktop.Models;
 using Xunit;
 
@@ -86,6 +90,110 @@ namespace elevator_desktop.Tests
                 Field<SimpleButton>(form, "btnPrint").PerformClick();
                 Assert.Equal(1, pages);
             });
+        }
+    
+        [Fact]
+        public void DepositPaymentAndTransferChangeBothTreasuriesBalancesInDetailsReportAndList()
+        {
+            int branch = Id(Post("desktop/branches", new { name = "فرع الرياض" }));
+            int main = Id(Post("desktop/treasuries", new { code = "T1", name = "الرئيسية", branch_id = branch, initial_balance = 1000, is_active = true }));
+            int site = Id(Post("desktop/treasuries", new { code = "T2", name = "الموقع", initial_balance = 0, is_active = true }));
+            int account = Id(Post("desktop/chart-of-accounts", new { code = "4101", name = "الإيرادات" }));
+
+            Ui(() =>
+            {
+                var form = new TreasuryDetailsForm(main);
+                form.Show();
+                var balance = Field<LabelControl>(form, "lblCurrentBalanceValue");
+                Assert.True(Pump(() => balance.Text == "1,000.00"));
+                Assert.Equal("فرع الرياض", Field<LabelControl>(form, "lblBranchValue").Text);
+                var saved = new HashSet<Form>();
+                OnDialog = dialog =>
+                {
+                    var lookup = Field<LookUpEdit>(dialog, dialog is TransferCreateForm ? "lueToTreasury" : "lueAccount");
+                    if (saved.Contains(dialog) || lookup.Items.Count == 0) return false;
+                    saved.Add(dialog);
+                    lookup.EditValue = dialog is TransferCreateForm ? site : account;
+                    Field<SpinEdit>(dialog, "nmAmount").Value = dialog is DepositCreateForm ? 500 : dialog is PaymentCreateForm ? 200 : 300;
+                    Field<SimpleButton>(dialog, "btnSave").PerformClick();
+                    return false;
+                };
+                foreach (var (button, after) in new[] { ("btnAddDeposit", "1,500.00"), ("btnAddPayment", "1,300.00"), ("btnTransfer", "1,000.00") })
+                {
+                    Field<SimpleButton>(form, button).PerformClick();
+                    Assert.True(Pump(() => balance.Text == after));
+                }
+                Assert.True(Pump(() => Rows(Field<GridControl>(form, "gridTransactions")).Count == 4));
+                var moves = Rows(Field<GridControl>(form, "gridTransactions"));
+                Assert.Equal(new[] { "رصيد افتتاحي", "إيداع", "صرف", "تحويل صادر" }, moves.Select(m => m[2]));
+                Assert.Equal(new[] { "1,000.00", "1,500.00", "1,300.00", "1,000.00" }, moves.Select(m => m[6]));
+
+                var report = new TreasuryReportForm();
+                report.Show();
+                var treasuries = Field<LookUpEdit>(report, "lueTreasury");
+                Assert.True(Pump(() => treasuries.Items.Count == 2));
+                treasuries.EditValue = site;
+                Field<SimpleButton>(report, "btnShow").PerformClick();
+                Assert.True(Pump(() => Rows(Field<GridControl>(report, "gridControl1")).Count == 1));
+                Assert.Equal("الرصيد الافتتاحي: 0.00 | الرصيد الختامي: 300.00", Field<LabelControl>(report, "lblSummary").Text);
+
+                var list = Shown(new TreasuryListForm(), 2);
+                Assert.Equal(new[] { "T1", "الرئيسية", "فرع الرياض", "1,000.00", "نشط" }, list[0]);
+                Assert.Equal("300.00", list[1][3]);
+                Assert.Equal(new[] { "الرئيسية", "الإيرادات", System.DateTime.Today.ToString("yyyy-MM-dd"), "200.00", "cash", "", "" }, Shown(new PaymentListForm(), 1)[0]);
+                Assert.Equal(new[] { "الرئيسية", "الموقع" }, Shown(new TransferListForm(), 1)[0].Take(2));
+                Assert.Equal(new[] { "الرئيسية", "الإيرادات" }, Shown(new DepositListForm(), 1)[0].Skip(1).Take(2));
+            });
+        }
+
+        [Fact]
+        public void TreasuryFormsRefuseMissingCodeZeroAmountsAndTheSameTreasury()
+        {
+            int main = Id(Post("desktop/treasuries", new { code = "T1", name = "الرئيسية" }));
+            int account = Id(Post("desktop/chart-of-accounts", new { code = "4101", name = "الإيرادات" }));
+
+            Ui(() =>
+            {
+                var create = new TreasuryCreateForm(null);
+                create.Show();
+                Field<TextEdit>(create, "txtName").Text = "الفرعية";
+                Field<SimpleButton>(create, "btnSave").PerformClick();
+
+                var payment = new PaymentCreateForm(main);
+                payment.Show();
+                Assert.True(Pump(() => Field<LookUpEdit>(payment, "lueAccount").Items.Count == 1));
+                Field<LookUpEdit>(payment, "lueAccount").EditValue = account;
+                Field<SimpleButton>(payment, "btnSave").PerformClick();
+
+                var transfer = new TransferCreateForm(main);
+                transfer.Show();
+                Assert.True(Pump(() => Field<LookUpEdit>(transfer, "lueToTreasury").Items.Count == 1));
+                Field<LookUpEdit>(transfer, "lueToTreasury").EditValue = main;
+                Field<SpinEdit>(transfer, "nmAmount").Value = 100;
+                Field<SimpleButton>(transfer, "btnSave").PerformClick();
+                Assert.Equal(new[] { "يرجى إدخال كود الخزينة", "يرجى إكمال البيانات الأساسية (الحساب والمبلغ)", "لا يمكن التحويل إلى نفس الخزينة" }, Messages);
+
+                Field<TextEdit>(create, "txtCode").Text = "T2";
+                Save(create);
+            });
+            Assert.Equal(new object[] { "T1", "T2" }, ((IEnumerable)Call("GET", "desktop/treasuries")).Cast<Dictionary<string, object>>().Select(t => t["code"]));
+            Assert.Empty((IEnumerable)Call("GET", "desktop/treasury-transfers"));
+        }
+
+        [Fact]
+        public void TreasuryDetailsDeleteTheTreasury()
+        {
+            int main = Id(Post("desktop/treasuries", new { code = "T1", name = "الرئيسية" }));
+
+            Ui(() =>
+            {
+                var form = new TreasuryDetailsForm(main);
+                form.Show();
+                Assert.True(Pump(() => Field<LabelControl>(form, "lblNameValue").Text == "الرئيسية"));
+                Field<SimpleButton>(form, "btnDelete").PerformClick();
+                Assert.True(Pump(() => form.IsDisposed));
+            });
+            Assert.Empty((IEnumerable)Call("GET", "desktop/treasuries"));
         }
     }
 }

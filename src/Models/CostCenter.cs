@@ -13,5 +13,11 @@ namespace elevator_desktop.Models
         public CostCenterType type { get; set; }
         public CostCenterCategory category { get; set; }
         public CostCenter parent { get; set; }
+        public int? type_id { get; set; }
+        public int? category_id { get; set; }
+        public int? parent_id { get; set; }
+        public string TypeName => type?.name_ar;
+        public string CategoryName => category?.name_ar;
+        public string ParentName => parent?.name_ar;
     }
 }

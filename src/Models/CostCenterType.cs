@@ -4,5 +4,6 @@ namespace elevator_desktop.Models
     {
         public int id { get; set; }
         public string name_ar { get; set; }
+        public string name { get; set; }
     }
 }

@@ -14,5 +14,8 @@ namespace elevator_desktop.Models
         public bool is_active { get; set; }
         public string created_at { get; set; }
         public string updated_at { get; set; }
+        public int? responsible_user_id { get; set; }
+        public string BranchName => branch?.name;
+        public string StatusName => is_active ? "نشط" : "غير نشط";
     }
 }

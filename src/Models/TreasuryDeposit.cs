@@ -11,5 +11,7 @@ namespace elevator_desktop.Models
         public string created_at { get; set; }
         public Treasury treasury { get; set; }
         public ChartOfAccount account { get; set; }
+        public string TreasuryName => treasury?.name;
+        public string AccountName => account?.name;
     }
 }

@@ -52,6 +52,11 @@ namespace ElevatorApi
             _store.Extras["treasuries"] = t => t["current_balance"] = TreasuryMoves(t).Select(m => m["balance_after"]).Last();
             _store.Extras["customer-invoices"] = i => i["contract_title"] = Store.Get(Store.Get(i, "customer_contract") as Row ?? new Row(), "title");
 
+            _store.Checks["treasury-transfers"] = (t, errors) =>
+            {
+                if (S(t, "from_treasury_id") == S(t, "to_treasury_id")) errors["to_treasury_id"] = new[] { "The to_treasury_id and from_treasury_id must be different." };
+            };
+            _reports["cost-center-profit-loss"] = q => CostCenterProfitLoss(Store.Date(q["from"]), Store.Date(q["to"]));
             _actions["journal-entries/post"] = Move("journal-entries", "draft", "posted", "لا يمكن ترحيل إلا القيود المسودة");
             _actions["journal-entries/approve"] = Move("journal-entries", "posted", "approved", "لا يمكن اعتماد إلا القيود المرحلة");
             _actions["journal-entries/reject"] = Move("journal-entries", "posted", "rejected", "لا يمكن رفض إلا القيود المرحلة");
@@ -135,6 +140,22 @@ namespace ElevatorApi
                 .GroupBy(d => S(d, "account_id"))
                 .Select(g => (_store.Find("chart-of-accounts", g.Key) ?? new Row(), g.Sum(d => Store.Num(Store.Get(d, "debit_amount")) - Store.Num(Store.Get(d, "credit_amount")))))
                 .OrderBy(a => S(a.Item1, "code")).ToList();
+        }
+
+        /// <summary>Per cost centre, the revenues and expenses of the lines of posted or approved entries dated between two dates that carry it.</summary>
+        private List<Row> CostCenterProfitLoss(DateTime? from, DateTime? to)
+        {
+            var lines = T("journal-entries")
+                .Where(e => (Is(e, "status", "posted") || Is(e, "status", "approved")) && (from == null || Store.Date(e["entry_date"]) >= from) && (to == null || Store.Date(e["entry_date"]) <= to))
+                .SelectMany(e => Store.Children(e, "details")).Where(d => Store.Get(d, "cost_center_id") != null);
+            return lines.GroupBy(d => S(d, "cost_center_id")).Select(g =>
+            {
+                var center = _store.Find("cost-centers", g.Key) ?? new Row();
+                decimal Sum(string type, int sign) => g.Where(d => Is(_store.Find("chart-of-accounts", Store.Get(d, "account_id")) ?? new Row(), "type", type))
+                    .Sum(d => sign * (Store.Num(Store.Get(d, "debit_amount")) - Store.Num(Store.Get(d, "credit_amount"))));
+                decimal revenues = Sum("revenue", -1), expenses = Sum("expense", 1);
+                return new Row { ["cost_center_code"] = S(center, "code"), ["cost_center_name"] = S(center, "name_ar"), ["revenues"] = revenues, ["expenses"] = expenses, ["profit"] = revenues - expenses };
+            }).OrderBy(r => (string)r["cost_center_code"]).ToList();
         }
 
         private Row TrialBalance(Row year, Row period)

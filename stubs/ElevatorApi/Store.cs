@@ -31,6 +31,8 @@ namespace ElevatorApi
             ["cost-center-categories"] = new[] { "name_ar" },
             ["treasuries"] = new[] { "code", "name" },
             ["treasury-deposits"] = new[] { "treasury_id", "account_id", "amount" },
+            ["treasury-payments"] = new[] { "treasury_id", "account_id", "amount" },
+            ["treasury-transfers"] = new[] { "from_treasury_id", "to_treasury_id", "amount" },
             ["branches"] = new[] { "name" },
             ["companies"] = new[] { "name" },
             ["users"] = new[] { "email", "password" },
@@ -55,7 +57,7 @@ namespace ElevatorApi
         /// <summary>What a field "x_id" points at: the resource of x (a table-specific entry first).</summary>
         private static readonly Dictionary<string, string> Relations = new Dictionary<string, string>
         {
-            ["account"] = "chart-of-accounts", ["treasury"] = "treasuries", ["cost_center"] = "cost-centers",
+            ["account"] = "chart-of-accounts", ["treasury"] = "treasuries", ["from_treasury"] = "treasuries", ["to_treasury"] = "treasuries", ["cost_center"] = "cost-centers",
             ["fiscal_year"] = "fiscal-years", ["accounting_period"] = "accounting-periods", ["customer"] = "customers",
             ["customer_contract"] = "customer-contracts", ["customer_invoice"] = "customer-invoices",
             ["branch"] = "branches", ["company"] = "companies", ["item"] = "items", ["unit"] = "units",
@@ -70,6 +72,9 @@ namespace ElevatorApi
 
         /// <summary>Computed members a resource's records come back with, beside the related records.</summary>
         public readonly Dictionary<string, Action<Row>> Extras = new Dictionary<string, Action<Row>>();
+
+        /// <summary>A resource's own rules beyond required and unique fields, adding to a record's errors.</summary>
+        public readonly Dictionary<string, Action<Row, Dictionary<string, object>>> Checks = new Dictionary<string, Action<Row, Dictionary<string, object>>>();
 
         private readonly Dictionary<string, List<Row>> _tables = new Dictionary<string, List<Row>>();
         private readonly Dictionary<string, int> _lastId = new Dictionary<string, int>();
@@ -108,6 +113,7 @@ namespace ElevatorApi
                     if (value != "" && Table(table).Any(r => Convert.ToString(r["id"]) != Convert.ToString(Get(row, "id")) && Convert.ToString(Get(r, field)) == value))
                         errors[field] = new[] { $"The {field} has already been taken." };
                 }
+            if (Checks.TryGetValue(table, out var check)) check(row, errors);
             return errors;
         }
 

@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using elevator_desktop.Forms.Common;
+using elevator_desktop.Services;
+
+namespace elevator_desktop.Forms.Treasury.Treasuries
+{
+    public class TreasuryListForm : ListFormBase<Models.Treasury>
+    {
+        private readonly TreasuryService _treasuryService = new TreasuryService();
+
+        public TreasuryListForm() : base("الخزائن",
+            "code", "الكود", "name", "اسم الخزينة", "BranchName", "الفرع", "current_balance", "الرصيد الحالي", "StatusName", "الحالة")
+        {
+            gridView1.Columns["current_balance"].DisplayFormat.FormatString = "n2";
+            AddButton("إضافة خزينة", () => OpenDialog(new TreasuryCreateForm(null)));
+        }
+
+        protected override Task<List<Models.Treasury>> LoadRecords() => _treasuryService.GetTreasuries();
+
+        protected override void OpenRecord(Models.Treasury treasury)
+        {
+            using (var form = new TreasuryDetailsForm(treasury.id))
+            {
+                form.ShowDialog();
+            }
+            LoadData();
+        }
+    }
+}
