@@ -289,7 +289,7 @@ namespace elevator_desktop.Tests
                 })
                 {
                     form.Show();
-                    var years = form.Controls.OfType<PanelControl>().Single().Controls.OfType<LookUpEdit>().Single();
+                    var years = Field<LookUpEdit>(form, "lueFiscalYears");
                     var grid = Field<GridControl>(form, "gridControl1");
                     Assert.True(Pump(() => years.EditValue != null));
                     Field<SimpleButton>(form, "btnShow").PerformClick();

@@ -2,7 +2,9 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using elevator_desktop.Forms.Inventory.Counts;
 using elevator_desktop.Forms.Inventory.Documents;
+using elevator_desktop.Forms.Inventory.Reports;
 using elevator_desktop.Forms.Inventory.Items;
 using elevator_desktop.Forms.Inventory.Units;
 using elevator_desktop.Forms.Inventory.Warehouses;
@@ -135,6 +137,59 @@ namespace elevator_desktop.Tests
                 var otherGrid = Field<GridControl>(other, "gridInventory");
                 Assert.True(Pump(() => Rows(otherGrid).Count == 1));
                 Assert.Equal(new[] { "محرك", "4", "قطعة", "400.00" }, Rows(otherGrid)[0]);
+            });
+        }
+    
+        [Fact]
+        public void WarehouseItemAndCountListsShowTheirRecordsAndOpenTheirDetails()
+        {
+            int unit = Id(Post("desktop/units", new { name = "قطعة" }));
+            int category = Id(Post("desktop/item-categories", new { name = "قطع غيار" }));
+            Post("desktop/items", new { name = "محرك", code = "M1", category_id = category, primary_unit_id = unit, sale_price = 1200, is_active = true });
+            int store = Id(Post("desktop/warehouses", new { name = "الرئيسي", code = "W1", address = "الرياض", is_active = true }));
+            Post("desktop/warehouses", new { name = "الموقع", code = "W2", is_active = false });
+            Post("desktop/inventory-counts", new { count_number = "CNT-1", warehouse_id = store, count_date = "2026-06-30", status = "draft" });
+
+            Ui(() =>
+            {
+                var opened = new System.Collections.Generic.List<string>();
+                OnDialog = dialog => { opened.Add(dialog.GetType().Name); return true; };
+                var warehouses = new WarehouseListForm();
+                Assert.Equal(new[] { "W2", "الموقع", "", "غير نشط" }, Shown(warehouses, 2)[1]);
+                DoubleClick(Field<GridControl>(warehouses, "gridControl1"), 0);
+                var items = new ItemListForm();
+                Assert.Equal(new[] { "M1", "محرك", "قطع غيار", "قطعة", "1,200.00", "نشط" }, Shown(items, 1)[0]);
+                DoubleClick(Field<GridControl>(items, "gridControl1"), 0);
+                Assert.Equal(new[] { "CNT-1", "الرئيسي", "2026-06-30", "draft" }, Shown(new InventoryCountListForm(), 1)[0]);
+                Assert.True(Pump(() => opened.Count == 2));
+                Assert.Equal(new[] { "WarehouseDetailsForm", "ItemDetailsForm" }, opened);
+            });
+        }
+
+        [Fact]
+        public void StockReportShowsAllWarehousesOrTheOneChosen()
+        {
+            int unit = Id(Post("desktop/units", new { name = "قطعة" }));
+            int motor = Item("محرك", unit);
+            int main = Id(Post("desktop/warehouses", new { name = "الرئيسي" }));
+            int site = Id(Post("desktop/warehouses", new { name = "الموقع" }));
+            int empty = Id(Post("desktop/warehouses", new { name = "الفارغ" }));
+            Post("desktop/inventory-documents", new { type = "receipt", status = "approved", to_warehouse_id = main, items = new[] { new { item_id = motor, quantity = 6, unit_cost = 10 } } });
+            Post("desktop/inventory-documents", new { type = "transfer", status = "approved", from_warehouse_id = main, to_warehouse_id = site, items = new[] { new { item_id = motor, quantity = 2, unit_cost = 0 } } });
+
+            Ui(() =>
+            {
+                var form = new InventoryReportsForm();
+                form.Show();
+                var grid = Field<GridControl>(form, "gridControl1");
+                var warehouses = Field<LookUpEdit>(form, "lueWarehouse");
+                Assert.True(Pump(() => warehouses.Items.Count == 4));
+                foreach (var (warehouse, quantity) in new[] { (0, "6"), (site, "2"), (empty, null) })
+                {
+                    warehouses.EditValue = warehouse;
+                    Field<SimpleButton>(form, "btnShow").PerformClick();
+                    Assert.True(Pump(() => quantity == null ? grid.DataSource is System.Collections.IList l && l.Count == 0 && Rows(grid).Count == 0 : Rows(grid).Count == 1 && Rows(grid)[0][1] == quantity));
+                }
             });
         }
     }

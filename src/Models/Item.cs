@@ -16,5 +16,6 @@ namespace elevator_desktop.Models
         public List<ItemUnit> units { get; set; }
         public string CategoryName => category?.name;
         public string UnitName => primary_unit?.name;
+        public string StatusName => is_active ? "نشط" : "غير نشط";
     }
 }

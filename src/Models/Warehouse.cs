@@ -12,6 +12,7 @@ namespace elevator_desktop.Models
         public string description { get; set; }
         public bool is_active { get; set; }
         public List<User> managers { get; set; }
+        public string StatusName => is_active ? "نشط" : "غير نشط";
         public string ManagersNames => managers == null || managers.Count == 0 ? "-" : string.Join("، ", managers.Select(m => m.name));
     }
 }

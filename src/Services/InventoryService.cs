@@ -12,6 +12,8 @@ namespace elevator_desktop.Services
             GetList<Item>(Query("desktop/items", "search", search, "category_id", categoryId, "is_active", isActive));
 
         public Task<Item> GetItem(int id) => GetData<Item>($"desktop/items/{id}");
+        public Task<List<Warehouse>> GetWarehouses() => GetList<Warehouse>("desktop/warehouses");
+        public Task<List<InventoryCount>> GetInventoryCounts() => GetList<InventoryCount>("desktop/inventory-counts");
         public Task<Warehouse> GetWarehouse(int id) => GetData<Warehouse>($"desktop/warehouses/{id}");
         public Task<bool> CreateWarehouse(Dictionary<string, object> data) => PostData("desktop/warehouses", data);
         public Task<bool> UpdateWarehouse(int id, Dictionary<string, object> data) => PutData($"desktop/warehouses/{id}", data);

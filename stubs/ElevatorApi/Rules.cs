@@ -56,6 +56,25 @@ namespace ElevatorApi
             {
                 if (S(t, "from_treasury_id") == S(t, "to_treasury_id")) errors["to_treasury_id"] = new[] { "The to_treasury_id and from_treasury_id must be different." };
             };
+            _store.Extras["bank-accounts"] = a => a["balance"] = BankBalance(a, null);
+            _store.Extras["bank-reconciliations"] = r =>
+            {
+                r["book_balance"] = BankBalance(_store.Find("bank-accounts", r["bank_account_id"]) ?? new Row(), Store.Date(r["statement_date"]));
+                r["difference"] = Store.Num(r["statement_balance"]) - (decimal)r["book_balance"];
+            };
+            _reports["banking"] = q =>
+            {
+                DateTime? from = Store.Date(q["from"]), to = Store.Date(q["to"]);
+                return T("bank-accounts").Select(a =>
+                {
+                    decimal opening = BankBalance(a, from?.AddDays(-1)), deposits = BankMoves(a, "bank-deposits", from, to), withdrawals = BankMoves(a, "bank-withdrawals", from, to);
+                    return new Row
+                    {
+                        ["account_number"] = S(a, "account_number"), ["bank_name"] = S(_store.Find("banks", a["bank_id"]) ?? new Row(), "name"),
+                        ["opening_balance"] = opening, ["deposits"] = deposits, ["withdrawals"] = withdrawals, ["closing_balance"] = opening + deposits - withdrawals,
+                    };
+                }).ToList();
+            };
             _reports["cost-center-profit-loss"] = q => CostCenterProfitLoss(Store.Date(q["from"]), Store.Date(q["to"]));
             _actions["journal-entries/post"] = Move("journal-entries", "draft", "posted", "لا يمكن ترحيل إلا القيود المسودة");
             _actions["journal-entries/approve"] = Move("journal-entries", "posted", "approved", "لا يمكن اعتماد إلا القيود المرحلة");
@@ -105,6 +124,15 @@ namespace ElevatorApi
                 };
             };
         }
+
+        /// <summary>The sum of a bank account's deposits or withdrawals dated between two dates (either may be open).</summary>
+        private decimal BankMoves(Row account, string table, DateTime? from, DateTime? to) =>
+            T(table).Where(m => Is(m, "bank_account_id", Store.Get(account, "id")) && (from == null || Store.Date(Store.Get(m, "transaction_date")) >= from) && (to == null || Store.Date(Store.Get(m, "transaction_date")) <= to))
+                .Sum(m => Store.Num(m["amount"]));
+
+        /// <summary>A bank account's opening balance plus its deposits less its withdrawals up to a date.</summary>
+        private decimal BankBalance(Row account, DateTime? to) =>
+            Store.Num(Store.Get(account, "opening_balance")) + BankMoves(account, "bank-deposits", null, to) - BankMoves(account, "bank-withdrawals", null, to);
 
         /// <summary>A treasury's movements in date order, its opening balance first, each with the balance before and after.</summary>
         private List<Row> TreasuryMoves(Row treasury)

@@ -1,9 +1,7 @@
 using System;
 using System.Threading.Tasks;
-using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
+using elevator_desktop.Forms.Common;
 using elevator_desktop.Models;
 using elevator_desktop.Services;
 
@@ -12,37 +10,15 @@ namespace elevator_desktop.Forms.Accounting.Ledger
     /// <summary>
     /// أساس القوائم المالية: اختيار السنة المالية، جدول أرصدة الحسابات، وسطر الإجماليات
     /// </summary>
-    public abstract class LedgerReportForm : BaseXtraForm
+    public abstract class LedgerReportForm : ReportFormBase
     {
         protected readonly AccountingService _accountingService = new AccountingService();
-        private readonly GridControl gridControl1 = new GridControl { Dock = DockStyle.Fill };
-        private readonly GridView gridView1 = new GridView();
-        private readonly LookUpEdit lueFiscalYears = new LookUpEdit { Dock = DockStyle.Right, Width = 250 };
-        private readonly SimpleButton btnShow = new SimpleButton { Text = "عرض", Dock = DockStyle.Left, Width = 150 };
-        private readonly LabelControl lblSummary = new LabelControl { Dock = DockStyle.Bottom, Padding = new Padding(10) };
+        private readonly LookUpEdit lueFiscalYears;
 
         protected LedgerReportForm(string title)
+            : base(title, "account_code", "كود الحساب", "account_name", "اسم الحساب", "TypeName", "النوع", "$balance", "الرصيد")
         {
-            Text = title;
-            RightToLeft = RightToLeft.Yes;
-            RightToLeftLayout = true;
-            lblSummary.Appearance.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
-            gridControl1.MainView = gridView1;
-            gridView1.OptionsBehavior.Editable = false;
-            gridView1.Columns.AddVisible("account_code", "كود الحساب");
-            gridView1.Columns.AddVisible("account_name", "اسم الحساب");
-            gridView1.Columns.AddVisible("TypeName", "النوع");
-            gridView1.Columns.AddVisible("balance", "الرصيد").DisplayFormat.FormatString = "n2";
-            lueFiscalYears.Properties.DisplayMember = "name";
-            lueFiscalYears.Properties.ValueMember = "id";
-            lueFiscalYears.Properties.NullText = "السنة المالية";
-            var filters = new PanelControl { Dock = DockStyle.Top, Height = 45 };
-            filters.Controls.Add(lueFiscalYears);
-            filters.Controls.Add(btnShow);
-            Controls.Add(gridControl1);
-            Controls.Add(filters);
-            Controls.Add(lblSummary);
-            btnShow.Click += (s, e) => LoadData();
+            lueFiscalYears = AddLookup("السنة المالية");
             Load += (s, e) => LoadFilters();
         }
 
@@ -63,19 +39,12 @@ namespace elevator_desktop.Forms.Accounting.Ledger
             }
         }
 
-        private async void LoadData()
+        protected override async Task<object> LoadReport()
         {
-            try
-            {
-                var report = await LoadReport(lueFiscalYears.EditValue as int?);
-                if (report == null) return;
-                gridControl1.DataSource = report.accounts;
-                lblSummary.Text = Summary(report);
-            }
-            catch (Exception ex)
-            {
-                XtraMessageBox.Show("خطأ في تحميل التقرير: " + ex.Message);
-            }
+            var report = await LoadReport(lueFiscalYears.EditValue as int?);
+            if (report == null) return null;
+            lblSummary.Text = Summary(report);
+            return report.accounts;
         }
     }
 }
