@@ -6,7 +6,10 @@ using System.Web.Script.Serialization;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using elevator_desktop.Forms.Customers;
+using elevator_desktop.Forms.Customers.Contracts;
 using elevator_desktop.Forms.Customers.Invoices;
+using elevator_desktop.Forms.Customers.Payments;
 using elevator_desktop.Forms.Customers.Returns;
 using elevator_desktop.Helpers;
 using elevator_desktop.Models;
@@ -186,6 +189,61 @@ namespace elevator_desktop.Tests
             });
             var saved = List("customer-returns").Single();
             Assert.Equal($"{customer} {invoice} RET-1 draft", $"{saved["customer_id"]} {saved["customer_invoice_id"]} {saved["return_number"]} {saved["status"]}");
+        }
+    
+        [Fact]
+        public void CustomerContractAndPaymentListsShowTheirRecordsAndInvoicesTheirPaidAndRemaining()
+        {
+            int customer = Id(Post("desktop/customers", new { name = "برج المملكة", phone = "011", tax_number = "300" }));
+            Post("desktop/customers", new { name = "مول الرياض" });
+            Post("desktop/customer-contracts", new { customer_id = customer, contract_number = "CC-1", title = "تركيب مصاعد", start_date = "2026-01-01", end_date = "2026-06-30", value = 90000, status = "active" });
+            int invoice = Invoice("INV-1", customer);
+            Invoice("INV-2", customer);
+            Post("desktop/customer-payments", new { customer_id = customer, customer_invoice_id = invoice, payment_date = "2026-05-10", amount = 100, method = "cash" });
+
+            Ui(() =>
+            {
+                Assert.Equal(new[] { "برج المملكة", "011", "", "300", "" }, Shown(new CustomerListForm(), 2)[0]);
+                Assert.Equal(new[] { "CC-1", "تركيب مصاعد", "برج المملكة", "2026-01-01", "2026-06-30", "90,000.00", "active" }, Shown(new CustomerContractListForm(), 1)[0]);
+                Assert.Equal(new[] { "برج المملكة", "INV-1", "2026-05-10", "100.00", "cash" }, Shown(new CustomerPaymentListForm(), 1)[0]);
+                var invoices = new CustomerInvoiceListForm();
+                var rows = Shown(invoices, 2);
+                var grid = Field<GridControl>(invoices, "gridControl1");
+                int paid = Column(grid, "المدفوع"), remaining = Column(grid, "المتبقي");
+                Assert.Equal(new[] { "100", "15" }, new[] { rows[0][paid], rows[0][remaining] });
+                Assert.Equal(new[] { "0", "115" }, new[] { rows[1][paid], rows[1][remaining] });
+            });
+        }
+
+        [Fact]
+        public void ReturnListShowsReturnsAndOpensTheReturnFormToAddViewOrEdit()
+        {
+            int customer = Id(Post("desktop/customers", new { name = "برج المملكة" }));
+            int invoice = Invoice("INV-1", customer);
+            Post("desktop/customer-returns", new { customer_id = customer, customer_invoice_id = invoice, return_number = "RET-1", return_date = "2026-05-20", status = "draft", total_amount = 50 });
+
+            Ui(() =>
+            {
+                var list = new elevator_desktop.Forms.Customers.Returns.CustomerReturnListForm();
+                Assert.Equal(new[] { "RET-1", "برج المملكة", "INV-1", "2026-05-20", "50.00", "draft", "" }, Shown(list, 1)[0]);
+                var seen = new List<string>();
+                var handled = new HashSet<System.Windows.Forms.Form>();
+                OnDialog = dialog =>
+                {
+                    if (!handled.Add(dialog)) return false;
+                    seen.Add($"{dialog.Text}:{Field<TextEdit>(dialog, "txtReturnNumber").Text}:{Field<SimpleButton>(dialog, "btnSave").Visible}");
+                    if (dialog.Text != "تعديل بيانات المرتجع") return true;
+                    Field<TextEdit>(dialog, "txtReturnNumber").Text = "RET-1A";
+                    Field<SimpleButton>(dialog, "btnSave").PerformClick();
+                    return false;
+                };
+                var grid = Field<GridControl>(list, "gridControl1");
+                Field<PanelControl>(list, "panelTop").Controls.OfType<SimpleButton>().Single().PerformClick();
+                Click(grid, 0, "الإجراءات", 0, 2);
+                Click(grid, 0, "الإجراءات", 1, 2);
+                Assert.True(Pump(() => Rows(grid)[0][0] == "RET-1A"));
+                Assert.Equal(new[] { "إضافة مرتجع جديد::True", "عرض بيانات المرتجع:RET-1:False", "تعديل بيانات المرتجع:RET-1:True" }, seen);
+            });
         }
     }
 }

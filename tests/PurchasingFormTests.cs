@@ -99,5 +99,55 @@ namespace elevator_desktop.Tests
                 Assert.Equal("الإجمالي: 360.00", grid.Controls.OfType<System.Windows.Forms.Label>().Single().Text);
             });
         }
+    
+        [Fact]
+        public void SupplierListAddsViewsAndEditsSuppliersThroughSupplierForm()
+        {
+            Post("desktop/suppliers", new { name = "مؤسسة الحديد", contact_person = "خالد", phone = "050", city = "جدة", status = "active" });
+            Post("desktop/suppliers", new { name = "شركة الكابلات", status = "inactive" });
+
+            Ui(() =>
+            {
+                var list = new SupplierListForm();
+                Assert.Equal(new[] { "مؤسسة الحديد", "خالد", "050", "", "جدة", "active", "" }, Shown(list, 2)[0]);
+                var grid = Field<GridControl>(list, "gridControl1");
+                var seen = new List<string>();
+                var handled = new HashSet<System.Windows.Forms.Form>();
+                OnDialog = dialog =>
+                {
+                    if (!handled.Add(dialog)) return false;
+                    seen.Add($"{dialog.Text}:{Field<TextEdit>(dialog, "txtName").ReadOnly}:{Field<SimpleButton>(dialog, "btnSave").Visible}");
+                    if (dialog.Text != "تعديل بيانات المورد") return true;
+                    Field<TextEdit>(dialog, "txtCity").Text = "مكة";
+                    Field<SimpleButton>(dialog, "btnSave").PerformClick();
+                    return false;
+                };
+                Field<PanelControl>(list, "panelTop").Controls.OfType<SimpleButton>().Single().PerformClick();
+                Click(grid, 0, "الإجراءات", 0, 2);
+                Click(grid, 0, "الإجراءات", 1, 2);
+                Assert.True(Pump(() => Rows(grid)[0][4] == "مكة"));
+                Assert.Equal(new[] { "إضافة مورد جديد:False:True", "عرض بيانات المورد:True:False", "تعديل بيانات المورد:False:True" }, seen);
+            });
+        }
+
+        [Fact]
+        public void SupplierContractInvoiceAndPaymentListsShowPaidAndRemainingFromPayments()
+        {
+            int supplier = Id(Post("desktop/suppliers", new { name = "مؤسسة الحديد" }));
+            Post("desktop/supplier-contracts", new { supplier_id = supplier, contract_number = "SC-1", title = "توريد حديد", start_date = "2026-01-01", end_date = "2026-12-31", value = 50000, status = "active" });
+            int invoice = Id(Post("desktop/supplier-invoices", new { supplier_id = supplier, invoice_number = "SI-1", invoice_date = "2026-02-01", total_amount = 1000, status = "partial" }));
+            Post("desktop/supplier-invoices", new { supplier_id = supplier, invoice_number = "SI-2", invoice_date = "2026-02-05", total_amount = 400, status = "unpaid" });
+            Post("desktop/supplier-payments", new { supplier_id = supplier, supplier_invoice_id = invoice, payment_date = "2026-02-10", amount = 300, method = "cash" });
+            Post("desktop/supplier-payments", new { supplier_id = supplier, supplier_invoice_id = invoice, payment_date = "2026-02-20", amount = 200, method = "transfer" });
+
+            Ui(() =>
+            {
+                Assert.Equal(new[] { "SC-1", "مؤسسة الحديد", "توريد حديد", "2026-01-01", "2026-12-31", "50,000.00", "active" }, Shown(new SupplierContractListForm(), 1)[0]);
+                var invoices = Shown(new SupplierInvoiceListForm(), 2);
+                Assert.Equal(new[] { "SI-1", "مؤسسة الحديد", "2026-02-01", "1,000.00", "500.00", "500.00", "partial" }, invoices[0]);
+                Assert.Equal(new[] { "400.00", "0.00", "400.00" }, invoices[1].Skip(3).Take(3));
+                Assert.Equal(new[] { "مؤسسة الحديد", "SI-1", "2026-02-20", "200.00", "transfer" }, Shown(new SupplierPaymentListForm(), 2)[1]);
+            });
+        }
     }
 }

@@ -5,5 +5,9 @@ namespace elevator_desktop.Models
         public int id { get; set; }
         public string name { get; set; }
         public int? company_id { get; set; }
+        public string phone { get; set; }
+        public string email { get; set; }
+        public string tax_number { get; set; }
+        public string address { get; set; }
     }
 }

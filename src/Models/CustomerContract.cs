@@ -6,5 +6,11 @@ namespace elevator_desktop.Models
         public int? customer_id { get; set; }
         public string contract_number { get; set; }
         public string title { get; set; }
+        public string start_date { get; set; }
+        public string end_date { get; set; }
+        public decimal value { get; set; }
+        public string status { get; set; }
+        public Customer customer { get; set; }
+        public string CustomerName => customer?.name;
     }
 }

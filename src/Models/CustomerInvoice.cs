@@ -17,6 +17,8 @@ namespace elevator_desktop.Models
         public decimal? subtotal { get; set; }
         public decimal? tax_amount { get; set; }
         public decimal? total_amount { get; set; }
+        public decimal? paid_amount { get; set; }
+        public decimal? remaining_amount { get; set; }
         public string status { get; set; }
         public string notes { get; set; }
         public string attachment { get; set; }

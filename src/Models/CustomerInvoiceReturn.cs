@@ -13,5 +13,10 @@ namespace elevator_desktop.Models
         public string status { get; set; }
         public string notes { get; set; }
         public List<CustomerInvoiceReturnItem> items { get; set; }
+        public decimal total_amount { get; set; }
+        public Customer customer { get; set; }
+        public CustomerInvoice customer_invoice { get; set; }
+        public string CustomerName => customer?.name;
+        public string InvoiceNumber => customer_invoice?.invoice_number;
     }
 }

@@ -7,6 +7,8 @@ namespace elevator_desktop.Services
     public class CustomerService : BaseService
     {
         public Task<List<Customer>> GetCustomers() => GetList<Customer>("desktop/customers");
+        public Task<List<CustomerPayment>> GetCustomerPayments() => GetList<CustomerPayment>("desktop/customer-payments");
+        public Task<List<CustomerInvoiceReturn>> GetCustomerReturns() => GetList<CustomerInvoiceReturn>("desktop/customer-returns");
         public Task<List<CustomerContract>> GetCustomerContracts() => GetList<CustomerContract>("desktop/customer-contracts");
 
         public Task<List<CustomerInvoice>> GetCustomerInvoices(int? customerId = null) =>

@@ -50,7 +50,12 @@ namespace ElevatorApi
                     if (!line.ContainsKey("total_cost")) line["total_cost"] = Store.Num(Store.Get(line, "quantity")) * Store.Num(Store.Get(line, "unit_cost"));
             };
             _store.Extras["treasuries"] = t => t["current_balance"] = TreasuryMoves(t).Select(m => m["balance_after"]).Last();
-            _store.Extras["customer-invoices"] = i => i["contract_title"] = Store.Get(Store.Get(i, "customer_contract") as Row ?? new Row(), "title");
+            _store.Extras["customer-invoices"] = i =>
+            {
+                i["contract_title"] = Store.Get(Store.Get(i, "customer_contract") as Row ?? new Row(), "title");
+                Paid(i, "customer-payments", "customer_invoice_id");
+            };
+            _store.Extras["supplier-invoices"] = i => Paid(i, "supplier-payments", "supplier_invoice_id");
 
             _store.Checks["treasury-transfers"] = (t, errors) =>
             {
@@ -123,6 +128,14 @@ namespace ElevatorApi
                     ["transactions"] = shown,
                 };
             };
+        }
+
+        /// <summary>An invoice's paid amount, from the payments against it, and what remains of its total.</summary>
+        private void Paid(Row invoice, string payments, string invoiceKey)
+        {
+            decimal paid = T(payments).Where(p => Is(p, invoiceKey, invoice["id"])).Sum(p => Store.Num(p["amount"]));
+            invoice["paid_amount"] = paid;
+            invoice["remaining_amount"] = Store.Num(Store.Get(invoice, "total_amount")) - paid;
         }
 
         /// <summary>The sum of a bank account's deposits or withdrawals dated between two dates (either may be open).</summary>

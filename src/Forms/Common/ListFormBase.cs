@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
@@ -51,6 +53,22 @@ namespace elevator_desktop.Forms.Common
             button.Click += (s, e) => click();
             panelTop.Controls.Add(button);
             return button;
+        }
+
+        /// <summary>
+        /// عمود أزرار الإجراءات على السجل
+        /// </summary>
+        protected void AddActions(params (string caption, Action<T> action)[] actions)
+        {
+            var repo = new RepositoryItemButtonEdit { TextEditStyle = TextEditStyles.HideTextEditor };
+            foreach (var (caption, action) in actions)
+                repo.Buttons.Add(new EditorButton(ButtonPredefines.Glyph) { Caption = caption, Tag = action });
+            repo.ButtonClick += (s, e) =>
+            {
+                if (gridView1.GetFocusedRow() is T row) ((Action<T>)e.Button.Tag)(row);
+            };
+            gridControl1.RepositoryItems.Add(repo);
+            gridView1.Columns.AddVisible("actions", "الإجراءات").ColumnEdit = repo;
         }
 
         /// <summary>
