@@ -5,7 +5,16 @@ using System.Web.Script.Serialization;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using elevator_desktop.Forms.Assets.AssetCategories;
+using elevator_desktop.Forms.Assets.AssetDepreciations;
+using elevator_desktop.Forms.Assets.AssetDisposals;
+using elevator_desktop.Forms.Assets.AssetMaintenances;
+using elevator_desktop.Forms.Assets.Assets;
+using elevator_desktop.Forms.Purchasing.GoodsReceiptNotes;
+using elevator_desktop.Forms.Purchasing.PurchaseOrders;
 using elevator_desktop.Forms.Purchasing.PurchaseRequisitions;
+using elevator_desktop.Forms.Purchasing.QuotationRequests;
+using elevator_desktop.Forms.Purchasing.Quotations;
+using elevator_desktop.Forms.Purchasing.Reports;
 using elevator_desktop.Forms.Suppliers;
 using elevator_desktop.Models;
 using Xunit;
@@ -147,6 +156,84 @@ namespace elevator_desktop.Tests
                 Assert.Equal(new[] { "SI-1", "مؤسسة الحديد", "2026-02-01", "1,000.00", "500.00", "500.00", "partial" }, invoices[0]);
                 Assert.Equal(new[] { "400.00", "0.00", "400.00" }, invoices[1].Skip(3).Take(3));
                 Assert.Equal(new[] { "مؤسسة الحديد", "SI-1", "2026-02-20", "200.00", "transfer" }, Shown(new SupplierPaymentListForm(), 2)[1]);
+            });
+        }
+    
+        [Fact]
+        public void PurchasingListsShowTheirDocumentsAndTheRequisitionListOpensDetails()
+        {
+            int supplier = Id(Post("desktop/suppliers", new { name = "مؤسسة الحديد" }));
+            int center = Id(Post("desktop/cost-centers", new { code = "CC1", name = "البرج", name_ar = "البرج" }));
+            Post("desktop/purchase-requisitions", new { requisition_number = "PR-1", cost_center_id = center, description = "قطع", status = "draft" });
+            foreach (var (resource, number) in new[] { ("purchase-orders", "PO-1"), ("quotations", "Q-1"), ("quotation-requests", "RFQ-1"), ("goods-receipt-notes", "GRN-1") })
+                Post("desktop/" + resource, new { number, supplier_id = supplier, date = "2026-03-01", total_amount = 2500, status = "approved" });
+
+            Ui(() =>
+            {
+                var requisitions = new PurchaseRequisitionListForm();
+                Assert.Equal(new[] { "PR-1", "البرج", "قطع", "draft" }, Shown(requisitions, 1)[0].Take(4));
+                Assert.Equal(new[] { "PO-1", "مؤسسة الحديد", "2026-03-01", "2,500.00", "approved" }, Shown(new PurchaseOrderListForm(), 1)[0]);
+                Assert.Equal(new[] { "Q-1", "مؤسسة الحديد", "2026-03-01", "2,500.00", "approved" }, Shown(new QuotationListForm(), 1)[0]);
+                Assert.Equal(new[] { "RFQ-1", "مؤسسة الحديد", "2026-03-01", "approved" }, Shown(new QuotationRequestListForm(), 1)[0]);
+                Assert.Equal(new[] { "GRN-1", "مؤسسة الحديد", "2026-03-01", "approved" }, Shown(new GoodsReceiptNoteListForm(), 1)[0]);
+                string opened = null;
+                OnDialog = dialog => (opened = dialog.Text).Contains("PR-1");
+                DoubleClick(Field<GridControl>(requisitions, "gridControl1"), 0);
+                Assert.True(Pump(() => opened == "تفاصيل طلب الشراء الداخلي - PR-1"));
+            });
+        }
+
+        [Fact]
+        public void PurchasingReportCountsAndTotalsEachSuppliersOrdersBetweenTheDates()
+        {
+            int iron = Id(Post("desktop/suppliers", new { name = "مؤسسة الحديد" }));
+            int cables = Id(Post("desktop/suppliers", new { name = "شركة الكابلات" }));
+            Post("desktop/purchase-orders", new { number = "PO-1", supplier_id = iron, date = "2026-03-01", total_amount = 1000 });
+            Post("desktop/purchase-orders", new { number = "PO-2", supplier_id = iron, date = "2026-04-01", total_amount = 500 });
+            Post("desktop/purchase-orders", new { number = "PO-3", supplier_id = cables, date = "2025-04-01", total_amount = 900 });
+
+            Ui(() =>
+            {
+                var form = new PurchasingReportsForm();
+                form.Show();
+                var grid = Field<GridControl>(form, "gridControl1");
+                Field<DateEdit>(form, "deFrom").DateTime = new System.DateTime(2026, 1, 1);
+                Field<DateEdit>(form, "deTo").DateTime = new System.DateTime(2026, 12, 31);
+                Field<SimpleButton>(form, "btnShow").PerformClick();
+                Assert.True(Pump(() => Rows(grid).Count == 1));
+                Assert.Equal(new[] { "مؤسسة الحديد", "2", "1,500.00" }, Rows(grid)[0]);
+                Field<DateEdit>(form, "deTo").DateTime = new System.DateTime(2026, 2, 1);
+                Field<SimpleButton>(form, "btnShow").PerformClick();
+                Assert.True(Pump(() => Rows(grid).Count == 0));
+            });
+        }
+
+        [Fact]
+        public void AssetListsShowBookValuesFromDepreciationsAndTheCategoryListAddsOne()
+        {
+            int category = Id(Post("desktop/asset-categories", new { name = "معدات الرفع", code = "LIFT", depreciation_rate = 20, useful_life_years = 5 }));
+            int crane = Id(Post("desktop/assets", new { code = "A-1", name = "رافعة", category_id = category, purchase_date = "2025-01-01", cost = 10000 }));
+            Post("desktop/assets", new { code = "A-2", name = "سقالة", category_id = category, purchase_date = "2026-01-01", cost = 3000 });
+            Post("desktop/asset-depreciations", new { asset_id = crane, date = "2025-12-31", amount = 2000, description = "إهلاك 2025" });
+            Post("desktop/asset-depreciations", new { asset_id = crane, date = "2026-06-30", amount = 1000, description = "إهلاك نصف سنوي" });
+            Post("desktop/asset-maintenances", new { asset_id = crane, date = "2026-02-01", amount = 300, description = "تغيير زيت", status = "done" });
+            Post("desktop/asset-disposals", new { asset_id = crane, date = "2026-12-01", amount = 6500, description = "بيع" });
+
+            Ui(() =>
+            {
+                var assets = Shown(new AssetListForm(), 2);
+                Assert.Equal(new[] { "A-1", "رافعة", "معدات الرفع", "2025-01-01", "10,000.00", "3,000.00", "7,000.00" }, assets[0]);
+                Assert.Equal(new[] { "0.00", "3,000.00" }, assets[1].Skip(5));
+                Assert.Equal(new[] { "رافعة", "2026-06-30", "1,000.00", "إهلاك نصف سنوي" }, Shown(new AssetDepreciationListForm(), 2)[1]);
+                Assert.Equal(new[] { "رافعة", "2026-02-01", "300.00", "تغيير زيت", "done" }, Shown(new AssetMaintenanceListForm(), 1)[0]);
+                Assert.Equal(new[] { "رافعة", "2026-12-01", "6,500.00", "بيع" }, Shown(new AssetDisposalListForm(), 1)[0]);
+
+                var categories = new AssetCategoryListForm();
+                Assert.Equal(new[] { "معدات الرفع", "LIFT", "20", "5" }, Shown(categories, 1)[0]);
+                string opened = null;
+                OnDialog = dialog => (opened = dialog.GetType().Name) != null;
+                Field<PanelControl>(categories, "panelTop").Controls.OfType<SimpleButton>().Single().PerformClick();
+                Assert.Equal("AssetCategoryCreateForm", opened);
             });
         }
     }

@@ -12,5 +12,6 @@ namespace elevator_desktop.Models
         public string notes { get; set; }
         public CostCenter cost_center { get; set; }
         public List<PurchaseRequisitionItem> items { get; set; }
+        public string CostCenterName => cost_center?.name;
     }
 }

@@ -3,6 +3,8 @@
 // A customer invoice's journal entry takes its accounts from the chart of accounts by code:
 // 1103 receivables (debited with the invoice's total), 4101 sales (credited with its net) and
 // 2103 VAT (credited with its tax). Its inventory issuance issues the invoice's lines from the first warehouse.
+// ZATCA's own servers cannot be had: sending an invoice records a ZATCA reporting operation for it with
+// the status "reported", as if ZATCA had accepted it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -54,6 +56,12 @@ namespace ElevatorApi
             {
                 i["contract_title"] = Store.Get(Store.Get(i, "customer_contract") as Row ?? new Row(), "title");
                 Paid(i, "customer-payments", "customer_invoice_id");
+                i["zatca_status"] = Store.Get(T("zatca-operations").LastOrDefault(o => Is(o, "customer_invoice_id", i["id"])) ?? new Row(), "status") ?? "not_sent";
+            };
+            _store.Extras["assets"] = a =>
+            {
+                a["accumulated_depreciation"] = T("asset-depreciations").Where(d => Is(d, "asset_id", a["id"])).Sum(d => Store.Num(d["amount"]));
+                a["book_value"] = Store.Num(Store.Get(a, "cost")) - (decimal)a["accumulated_depreciation"];
             };
             _store.Extras["supplier-invoices"] = i => Paid(i, "supplier-payments", "supplier_invoice_id");
 
@@ -80,6 +88,26 @@ namespace ElevatorApi
                     };
                 }).ToList();
             };
+            _reports["purchasing"] = q =>
+            {
+                DateTime? from = Store.Date(q["from"]), to = Store.Date(q["to"]);
+                return T("purchase-orders").Where(o => (from == null || Store.Date(Store.Get(o, "date")) >= from) && (to == null || Store.Date(Store.Get(o, "date")) <= to))
+                    .GroupBy(o => S(o, "supplier_id")).Select(g => new Row
+                    {
+                        ["supplier_name"] = S(_store.Find("suppliers", g.Key) ?? new Row(), "name"), ["orders_count"] = g.Count(),
+                        ["orders_total"] = g.Sum(o => Store.Num(Store.Get(o, "total_amount"))),
+                    }).ToList();
+            };
+            _reports["zatca-dashboard"] = q =>
+            {
+                var operations = T("zatca-operations");
+                int Count(string status) => operations.Where(o => Is(o, "status", status)).Select(o => S(o, "customer_invoice_id")).Distinct().Count();
+                return new Row
+                {
+                    ["total_invoices"] = T("customer-invoices").Count, ["reported_invoices"] = Count("reported"), ["cleared_invoices"] = Count("cleared"),
+                    ["failed_invoices"] = Count("failed"), ["recent_operations"] = operations.AsEnumerable().Reverse().Take(10).ToList(),
+                };
+            };
             _reports["cost-center-profit-loss"] = q => CostCenterProfitLoss(Store.Date(q["from"]), Store.Date(q["to"]));
             _actions["journal-entries/post"] = Move("journal-entries", "draft", "posted", "لا يمكن ترحيل إلا القيود المسودة");
             _actions["journal-entries/approve"] = Move("journal-entries", "posted", "approved", "لا يمكن اعتماد إلا القيود المرحلة");
@@ -103,6 +131,11 @@ namespace ElevatorApi
             _actions["customer-invoices/send"] = (invoice, body, user) =>
             {
                 invoice["status"] = "sent";
+                _store.Insert("zatca-operations", new Row
+                {
+                    ["customer_invoice_id"] = invoice["id"], ["invoice_number"] = Store.Get(invoice, "invoice_number"), ["operation_type"] = "reporting",
+                    ["status"] = "reported", ["message"] = "تم الإبلاغ عن الفاتورة",
+                });
                 return Answer.Ok(_store.Present("customer-invoices", invoice));
             };
             _actions["customer-invoices/journal-entry"] = InvoiceJournalEntry;

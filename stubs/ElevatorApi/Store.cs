@@ -56,6 +56,16 @@ namespace ElevatorApi
             ["customer-returns"] = new[] { "customer_id", "customer_invoice_id", "return_number" },
             ["purchase-requisitions"] = new[] { "requisition_number" },
             ["asset-categories"] = new[] { "name" },
+            ["assets"] = new[] { "name" },
+            ["asset-depreciations"] = new[] { "asset_id", "amount" },
+            ["asset-maintenances"] = new[] { "asset_id" },
+            ["asset-disposals"] = new[] { "asset_id" },
+            ["purchase-orders"] = new[] { "number", "supplier_id" },
+            ["quotations"] = new[] { "number", "supplier_id" },
+            ["quotation-requests"] = new[] { "number" },
+            ["goods-receipt-notes"] = new[] { "number" },
+            ["zatca-settings"] = new[] { "seller_name", "vat_number" },
+            ["zatca-operations"] = new[] { "customer_invoice_id" },
         };
 
         public static readonly Dictionary<string, string[]> Unique = new Dictionary<string, string[]>
@@ -74,7 +84,7 @@ namespace ElevatorApi
             ["branch"] = "branches", ["company"] = "companies", ["item"] = "items", ["unit"] = "units",
             ["item_unit"] = "units", ["primary_unit"] = "units", ["warehouse"] = "warehouses",
             ["from_warehouse"] = "warehouses", ["to_warehouse"] = "warehouses", ["responsible_user"] = "users",
-            ["user"] = "users", ["role"] = "roles", ["bank"] = "banks", ["supplier"] = "suppliers", ["supplier_invoice"] = "supplier-invoices", ["bank_account"] = "bank-accounts",
+            ["user"] = "users", ["role"] = "roles", ["bank"] = "banks", ["supplier"] = "suppliers", ["supplier_invoice"] = "supplier-invoices", ["asset"] = "assets", ["assets:category"] = "asset-categories", ["bank_account"] = "bank-accounts",
             ["items:category"] = "item-categories", ["cost-centers:type"] = "cost-center-types",
             ["cost-centers:category"] = "cost-center-categories", ["chart-of-accounts:category"] = "account-categories",
         };
