@@ -69,12 +69,8 @@ namespace elevator_desktop.Tests
             Server.Dispose();
         }
 
-        protected void LogIn(string email, string password)
-        {
-            var data = (Dictionary<string, object>)Call("POST", "desktop/login", new { email, password });
-            SessionManager.Token = (string)data["token"];
-            SessionManager.User = Json.ConvertToType<User>(data["user"]);
-        }
+        protected static void LogIn(string email, string password) =>
+            Assert.True(System.Threading.Tasks.Task.Run(() => new elevator_desktop.Services.AuthService().Login(email, password)).Result.success);
 
         /// <summary>Calls the server as the logged-in user and answers the response's data.</summary>
         protected object Call(string method, string path, object body = null)

@@ -9,12 +9,12 @@ namespace elevator_desktop.Tests
     public class ZatcaFormTests : FormTest
     {
         [Fact]
-        public void SendingAnInvoiceRecordsItsZatcaOperationInListsAndDashboard()
+        public async System.Threading.Tasks.Task SendingAnInvoiceRecordsItsZatcaOperationInListsAndDashboard()
         {
             int customer = Id(Post("desktop/customers", new { name = "برج المملكة" }));
             int sent = Id(Post("desktop/customer-invoices", new { customer_id = customer, invoice_number = "INV-1", invoice_date = "2026-05-01", total_amount = 115, status = "draft" }));
             Post("desktop/customer-invoices", new { customer_id = customer, invoice_number = "INV-2", invoice_date = "2026-05-02", total_amount = 230, status = "draft" });
-            Assert.True(new CustomerService().SendInvoice(sent).Result);
+            Assert.True(await new CustomerService().SendInvoice(sent));
 
             Ui(() =>
             {

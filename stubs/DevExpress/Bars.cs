@@ -156,9 +156,9 @@ namespace DevExpress.XtraBars.Ribbon
                 var groups = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
                 foreach (var group in page.Groups)
                 {
-                    group.Box = new GroupBox { Text = group.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
-                    var items = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, WrapContents = false };
+                    var items = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
                     foreach (var item in group.ItemLinks) items.Controls.Add(item.CreateView());
+                    group.Box = new GroupBox { Text = group.Text, Height = 90, Width = items.GetPreferredSize(Size.Empty).Width + 12 };
                     group.Box.Controls.Add(items);
                     groups.Controls.Add(group.Box);
                 }

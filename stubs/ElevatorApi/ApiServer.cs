@@ -53,9 +53,12 @@ namespace ElevatorApi
         {
             Port = port;
             _listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+            _listener.Prefixes.Add($"http://localhost:{port}/");
             var permissions = new List<object> { "view-invoice", "create-return", "view-payments", "edit-invoice", "create-journal", "create-issuance", "delete-invoice", "send-invoice" };
             foreach (var permission in permissions) _store.Insert("permissions", new Row { ["name"] = permission });
             var admin = _store.Insert("roles", new Row { ["name"] = "admin", ["permissions"] = permissions });
+            _store.Insert("languages", new Row { ["code"] = "ar", ["name"] = "العربية" });
+            _store.Insert("languages", new Row { ["code"] = "en", ["name"] = "English" });
             _store.Insert("users", new Row { ["name"] = "مدير النظام", ["email"] = adminEmail, ["password"] = adminPassword, ["role_ids"] = new List<object> { admin["id"] } });
             AddRules();
         }

@@ -45,6 +45,8 @@ namespace ElevatorApi
             ["users"] = new[] { "email", "password" },
             ["roles"] = new[] { "name" },
             ["permissions"] = new[] { "name" },
+            ["languages"] = new[] { "code", "name" },
+            ["translations"] = new[] { "language", "key" },
             ["suppliers"] = new[] { "name" },
             ["supplier-contracts"] = new[] { "supplier_id", "contract_number" },
             ["supplier-invoices"] = new[] { "supplier_id", "invoice_number" },

@@ -10,10 +10,12 @@ namespace elevator_desktop.Forms.Common
     /// </summary>
     public abstract class EditFormBase : BaseXtraForm
     {
-        private readonly TableLayoutPanel _fields = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true, Padding = new Padding(10) };
+        // الحقل يساراً وعنوانه يميناً بترتيب ثابت، ليكون العنوان على اليمين أينما عُرضت الشاشة
+        private readonly TableLayoutPanel _fields = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true, Padding = new Padding(10), RightToLeft = RightToLeft.No };
         private readonly PanelControl _buttons = new PanelControl { Dock = DockStyle.Bottom, Height = 50 };
         protected SimpleButton btnSave = new SimpleButton { Text = "حفظ", Dock = DockStyle.Right, Width = 120 };
         protected SimpleButton btnCancel = new SimpleButton { Text = "إلغاء", Dock = DockStyle.Left, Width = 120 };
+        protected string SavedMessage = "تم حفظ البيانات بنجاح";
 
         protected EditFormBase(string title)
         {
@@ -21,8 +23,8 @@ namespace elevator_desktop.Forms.Common
             RightToLeft = RightToLeft.Yes;
             RightToLeftLayout = true;
             StartPosition = FormStartPosition.CenterParent;
-            _fields.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 150));
             _fields.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+            _fields.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 150));
             _buttons.Controls.Add(btnSave);
             _buttons.Controls.Add(btnCancel);
             Controls.Add(_fields);
@@ -31,7 +33,7 @@ namespace elevator_desktop.Forms.Common
             btnSave.Click += async (s, e) =>
             {
                 if (!await Save()) return;
-                XtraMessageBox.Show("تم حفظ البيانات بنجاح");
+                if (SavedMessage != null) XtraMessageBox.Show(SavedMessage);
                 DialogResult = DialogResult.OK;
                 Close();
             };
@@ -44,9 +46,11 @@ namespace elevator_desktop.Forms.Common
 
         protected T AddField<T>(string caption, T editor) where T : Control
         {
-            _fields.Controls.Add(new LabelControl { Text = caption, Anchor = AnchorStyles.Right });
+            _fields.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             editor.Dock = DockStyle.Fill;
+            editor.RightToLeft = RightToLeft.Yes;
             _fields.Controls.Add(editor);
+            _fields.Controls.Add(new LabelControl { Text = caption, Anchor = AnchorStyles.Top | AnchorStyles.Right, RightToLeft = RightToLeft.Yes });
             return editor;
         }
 
