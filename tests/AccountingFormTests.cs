@@ -227,15 +227,13 @@ namespace elevator_desktop.Tests
                 form.Show();
                 var name = Field<LabelControl>(form, "lblNameValue");
                 Assert.True(Pump(() => name.Text == "سنة 2026"));
-                var handled = new System.Collections.Generic.HashSet<Form>();
-                OnDialog = dialog =>
+                OnDialog = OnceEach(dialog =>
                 {
-                    if (!handled.Add(dialog)) return false;
                     if (dialog is FiscalYearEditForm) Field<TextEdit>(dialog, "txtName").Text = "السنة المالية 2026";
                     else Field<TextEdit>(dialog, "txtName").Text = "الربع الأول";
                     Field<SimpleButton>(dialog, "btnSave").PerformClick();
                     return false;
-                };
+                });
                 Field<SimpleButton>(form, "btnEdit").PerformClick();
                 Assert.True(Pump(() => name.Text == "السنة المالية 2026"));
                 Field<SimpleButton>(form, "btnAddPeriod").PerformClick();

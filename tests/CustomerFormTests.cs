@@ -227,16 +227,14 @@ namespace elevator_desktop.Tests
                 var list = new elevator_desktop.Forms.Customers.Returns.CustomerReturnListForm();
                 Assert.Equal(new[] { "RET-1", "برج المملكة", "INV-1", "2026-05-20", "50.00", "draft", "" }, Shown(list, 1)[0]);
                 var seen = new List<string>();
-                var handled = new HashSet<System.Windows.Forms.Form>();
-                OnDialog = dialog =>
+                OnDialog = OnceEach(dialog =>
                 {
-                    if (!handled.Add(dialog)) return false;
                     seen.Add($"{dialog.Text}:{Field<TextEdit>(dialog, "txtReturnNumber").Text}:{Field<SimpleButton>(dialog, "btnSave").Visible}");
                     if (dialog.Text != "تعديل بيانات المرتجع") return true;
                     Field<TextEdit>(dialog, "txtReturnNumber").Text = "RET-1A";
                     Field<SimpleButton>(dialog, "btnSave").PerformClick();
                     return false;
-                };
+                });
                 var grid = Field<GridControl>(list, "gridControl1");
                 Field<PanelControl>(list, "panelTop").Controls.OfType<SimpleButton>().Single().PerformClick();
                 Click(grid, 0, "الإجراءات", 0, 2);

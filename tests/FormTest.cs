@@ -139,6 +139,13 @@ namespace elevator_desktop.Tests
             }
         }
 
+        /// <summary>A dialog handler that acts once on each dialog; true from it closes the dialog.</summary>
+        protected static Func<Form, bool> OnceEach(Func<Form, bool> act)
+        {
+            var handled = new HashSet<Form>();
+            return dialog => handled.Add(dialog) && act(dialog);
+        }
+
         /// <summary>Lets the UI work until the condition holds; false if ten seconds pass first.</summary>
         protected static bool Pump(Func<bool> until)
         {

@@ -121,16 +121,14 @@ namespace elevator_desktop.Tests
                 Assert.Equal(new[] { "مؤسسة الحديد", "خالد", "050", "", "جدة", "active", "" }, Shown(list, 2)[0]);
                 var grid = Field<GridControl>(list, "gridControl1");
                 var seen = new List<string>();
-                var handled = new HashSet<System.Windows.Forms.Form>();
-                OnDialog = dialog =>
+                OnDialog = OnceEach(dialog =>
                 {
-                    if (!handled.Add(dialog)) return false;
                     seen.Add($"{dialog.Text}:{Field<TextEdit>(dialog, "txtName").ReadOnly}:{Field<SimpleButton>(dialog, "btnSave").Visible}");
                     if (dialog.Text != "تعديل بيانات المورد") return true;
                     Field<TextEdit>(dialog, "txtCity").Text = "مكة";
                     Field<SimpleButton>(dialog, "btnSave").PerformClick();
                     return false;
-                };
+                });
                 Field<PanelControl>(list, "panelTop").Controls.OfType<SimpleButton>().Single().PerformClick();
                 Click(grid, 0, "الإجراءات", 0, 2);
                 Click(grid, 0, "الإجراءات", 1, 2);

@@ -26,15 +26,12 @@ namespace elevator_desktop.Tests
             {
                 var form = new CompanyListForm();
                 Assert.Equal(new[] { "شركة المصاعد", "300", "", "011", "", "" }, Shown(form, 2)[0]);
-                bool saved = false;
-                OnDialog = dialog =>
+                OnDialog = OnceEach(dialog =>
                 {
-                    if (saved) return false;
-                    saved = true;
                     Field<TextEdit>(dialog, "txtPhone").Text = "012";
                     Field<SimpleButton>(dialog, "btnSave").PerformClick();
                     return false;
-                };
+                });
                 DoubleClick(Field<DevExpress.XtraGrid.GridControl>(form, "gridControl1"), 0);
                 Assert.True(Pump(() => Rows(Field<DevExpress.XtraGrid.GridControl>(form, "gridControl1")).FirstOrDefault()?[3] == "012"));
             });

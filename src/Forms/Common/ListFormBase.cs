@@ -19,7 +19,7 @@ namespace elevator_desktop.Forms.Common
         protected GridView gridView1 = new GridView();
         protected PanelControl panelTop = new PanelControl { Dock = DockStyle.Top, Height = 50 };
 
-        /// <param name="columns">أزواج من اسم الحقل وعنوان العمود</param>
+        /// <param name="columns">أزواج من اسم الحقل وعنوان العمود؛ الحقول المسبوقة بـ $ مبالغ</param>
         protected ListFormBase(string title, params string[] columns)
         {
             Text = title;
@@ -29,7 +29,10 @@ namespace elevator_desktop.Forms.Common
             gridControl1.MainView = gridView1;
             gridView1.OptionsBehavior.Editable = false;
             for (int i = 0; i + 1 < columns.Length; i += 2)
-                gridView1.Columns.AddVisible(columns[i], columns[i + 1]);
+            {
+                var column = gridView1.Columns.AddVisible(columns[i].TrimStart('$'), columns[i + 1]);
+                if (columns[i].StartsWith("$")) column.DisplayFormat.FormatString = "n2";
+            }
             gridView1.DoubleClick += (s, e) =>
             {
                 if (gridView1.GetFocusedRow() is T row) OpenRecord(row);

@@ -10,9 +10,8 @@ namespace elevator_desktop.Forms.Suppliers
     {
         private readonly SupplierService _service = new SupplierService();
 
-        public SupplierContractListForm() : base("عقود الموردين", "contract_number", "رقم العقد", "SupplierName", "المورد", "title", "العنوان", "start_date", "تاريخ البداية", "end_date", "تاريخ النهاية", "value", "القيمة", "status", "الحالة")
+        public SupplierContractListForm() : base("عقود الموردين", "contract_number", "رقم العقد", "SupplierName", "المورد", "title", "العنوان", "start_date", "تاريخ البداية", "end_date", "تاريخ النهاية", "$value", "القيمة", "status", "الحالة")
         {
-            gridView1.Columns["value"].DisplayFormat.FormatString = "n2";
         }
 
         protected override Task<List<SupplierContract>> LoadRecords() => _service.GetSupplierContracts();

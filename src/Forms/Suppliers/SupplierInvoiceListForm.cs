@@ -10,11 +10,8 @@ namespace elevator_desktop.Forms.Suppliers
     {
         private readonly SupplierService _service = new SupplierService();
 
-        public SupplierInvoiceListForm() : base("فواتير الموردين", "invoice_number", "رقم الفاتورة", "SupplierName", "المورد", "invoice_date", "التاريخ", "total_amount", "الإجمالي", "paid_amount", "المدفوع", "remaining_amount", "المتبقي", "status", "الحالة")
+        public SupplierInvoiceListForm() : base("فواتير الموردين", "invoice_number", "رقم الفاتورة", "SupplierName", "المورد", "invoice_date", "التاريخ", "$total_amount", "الإجمالي", "$paid_amount", "المدفوع", "$remaining_amount", "المتبقي", "status", "الحالة")
         {
-            gridView1.Columns["total_amount"].DisplayFormat.FormatString = "n2";
-            gridView1.Columns["paid_amount"].DisplayFormat.FormatString = "n2";
-            gridView1.Columns["remaining_amount"].DisplayFormat.FormatString = "n2";
         }
 
         protected override Task<List<SupplierInvoice>> LoadRecords() => _service.GetSupplierInvoices();

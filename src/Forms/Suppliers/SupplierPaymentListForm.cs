@@ -10,9 +10,8 @@ namespace elevator_desktop.Forms.Suppliers
     {
         private readonly SupplierService _service = new SupplierService();
 
-        public SupplierPaymentListForm() : base("مدفوعات الموردين", "SupplierName", "المورد", "InvoiceNumber", "الفاتورة", "payment_date", "التاريخ", "amount", "المبلغ", "method", "طريقة الدفع")
+        public SupplierPaymentListForm() : base("مدفوعات الموردين", "SupplierName", "المورد", "InvoiceNumber", "الفاتورة", "payment_date", "التاريخ", "$amount", "المبلغ", "method", "طريقة الدفع")
         {
-            gridView1.Columns["amount"].DisplayFormat.FormatString = "n2";
         }
 
         protected override Task<List<SupplierPayment>> LoadRecords() => _service.GetSupplierPayments();

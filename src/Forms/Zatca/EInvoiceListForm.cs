@@ -10,9 +10,8 @@ namespace elevator_desktop.Forms.Zatca
     {
         private readonly ZatcaService _service = new ZatcaService();
 
-        public EInvoiceListForm() : base("الفواتير الإلكترونية", "invoice_number", "رقم الفاتورة", "customer_name", "العميل", "invoice_date", "التاريخ", "total_amount", "الإجمالي", "status", "حالة الفاتورة", "zatca_status", "حالة ZATCA")
+        public EInvoiceListForm() : base("الفواتير الإلكترونية", "invoice_number", "رقم الفاتورة", "customer_name", "العميل", "invoice_date", "التاريخ", "$total_amount", "الإجمالي", "status", "حالة الفاتورة", "zatca_status", "حالة ZATCA")
         {
-            gridView1.Columns["total_amount"].DisplayFormat.FormatString = "n2";
         }
 
         protected override Task<List<EInvoice>> LoadRecords() => _service.GetEInvoices();

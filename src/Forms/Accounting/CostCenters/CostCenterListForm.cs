@@ -12,9 +12,8 @@ namespace elevator_desktop.Forms.Accounting.CostCenters
 
         public CostCenterListForm() : base("مراكز التكلفة",
             "code", "الكود", "name_ar", "الاسم (عربي)", "name", "الاسم (انجليزي)", "TypeName", "النوع",
-            "CategoryName", "الفئة", "ParentName", "المركز الأب", "budget", "الميزانية", "status", "الحالة")
+            "CategoryName", "الفئة", "ParentName", "المركز الأب", "$budget", "الميزانية", "status", "الحالة")
         {
-            gridView1.Columns["budget"].DisplayFormat.FormatString = "n2";
             AddButton("إضافة مركز", () => OpenDialog(new CostCenterCreateForm(0)));
         }
 

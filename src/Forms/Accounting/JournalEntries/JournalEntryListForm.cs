@@ -12,10 +12,8 @@ namespace elevator_desktop.Forms.Accounting.JournalEntries
 
         public JournalEntryListForm() : base("قيود اليومية",
             "reference_number", "رقم القيد", "entry_date", "التاريخ", "description", "الوصف",
-            "total_debit", "إجمالي المدين", "total_credit", "إجمالي الدائن", "status", "الحالة")
+            "$total_debit", "إجمالي المدين", "$total_credit", "إجمالي الدائن", "status", "الحالة")
         {
-            gridView1.Columns["total_debit"].DisplayFormat.FormatString = "n2";
-            gridView1.Columns["total_credit"].DisplayFormat.FormatString = "n2";
         }
 
         protected override Task<List<JournalEntry>> LoadRecords() => _accountingService.GetJournalEntries();

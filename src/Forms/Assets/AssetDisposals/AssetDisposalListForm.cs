@@ -10,9 +10,8 @@ namespace elevator_desktop.Forms.Assets.AssetDisposals
     {
         private readonly AssetService _service = new AssetService();
 
-        public AssetDisposalListForm() : base("التخلص من الأصول", "AssetName", "الأصل", "date", "التاريخ", "amount", "المبلغ", "description", "الوصف")
+        public AssetDisposalListForm() : base("التخلص من الأصول", "AssetName", "الأصل", "date", "التاريخ", "$amount", "المبلغ", "description", "الوصف")
         {
-            gridView1.Columns["amount"].DisplayFormat.FormatString = "n2";
         }
 
         protected override Task<List<AssetOperation>> LoadRecords() => _service.GetDisposals();

@@ -10,9 +10,8 @@ namespace elevator_desktop.Forms.Assets.AssetMaintenances
     {
         private readonly AssetService _service = new AssetService();
 
-        public AssetMaintenanceListForm() : base("صيانة الأصول", "AssetName", "الأصل", "date", "التاريخ", "amount", "المبلغ", "description", "الوصف", "status", "الحالة")
+        public AssetMaintenanceListForm() : base("صيانة الأصول", "AssetName", "الأصل", "date", "التاريخ", "$amount", "المبلغ", "description", "الوصف", "status", "الحالة")
         {
-            gridView1.Columns["amount"].DisplayFormat.FormatString = "n2";
         }
 
         protected override Task<List<AssetOperation>> LoadRecords() => _service.GetMaintenances();

@@ -10,11 +10,8 @@ namespace elevator_desktop.Forms.Assets.Assets
     {
         private readonly AssetService _service = new AssetService();
 
-        public AssetListForm() : base("الأصول", "code", "الكود", "name", "اسم الأصل", "CategoryName", "الفئة", "purchase_date", "تاريخ الشراء", "cost", "التكلفة", "accumulated_depreciation", "مجمع الإهلاك", "book_value", "القيمة الدفترية")
+        public AssetListForm() : base("الأصول", "code", "الكود", "name", "اسم الأصل", "CategoryName", "الفئة", "purchase_date", "تاريخ الشراء", "$cost", "التكلفة", "$accumulated_depreciation", "مجمع الإهلاك", "$book_value", "القيمة الدفترية")
         {
-            gridView1.Columns["cost"].DisplayFormat.FormatString = "n2";
-            gridView1.Columns["accumulated_depreciation"].DisplayFormat.FormatString = "n2";
-            gridView1.Columns["book_value"].DisplayFormat.FormatString = "n2";
         }
 
         protected override Task<List<Asset>> LoadRecords() => _service.GetAssets();

@@ -10,10 +10,8 @@ namespace elevator_desktop.Forms.Banking.Accounts
     {
         private readonly BankingService _service = new BankingService();
 
-        public BankAccountListForm() : base("الحسابات البنكية", "BankName", "البنك", "account_number", "رقم الحساب", "iban", "IBAN", "currency", "العملة", "opening_balance", "الرصيد الافتتاحي", "balance", "الرصيد")
+        public BankAccountListForm() : base("الحسابات البنكية", "BankName", "البنك", "account_number", "رقم الحساب", "iban", "IBAN", "currency", "العملة", "$opening_balance", "الرصيد الافتتاحي", "$balance", "الرصيد")
         {
-            gridView1.Columns["opening_balance"].DisplayFormat.FormatString = "n2";
-            gridView1.Columns["balance"].DisplayFormat.FormatString = "n2";
         }
 
         protected override Task<List<BankAccount>> LoadRecords() => _service.GetBankAccounts();

@@ -10,9 +10,8 @@ namespace elevator_desktop.Forms.Banking.Checks
     {
         private readonly BankingService _service = new BankingService();
 
-        public CheckListForm() : base("إدارة الشيكات", "check_number", "رقم الشيك", "AccountNumber", "الحساب", "beneficiary", "المستفيد", "amount", "المبلغ", "due_date", "تاريخ الاستحقاق", "status", "الحالة")
+        public CheckListForm() : base("إدارة الشيكات", "check_number", "رقم الشيك", "AccountNumber", "الحساب", "beneficiary", "المستفيد", "$amount", "المبلغ", "due_date", "تاريخ الاستحقاق", "status", "الحالة")
         {
-            gridView1.Columns["amount"].DisplayFormat.FormatString = "n2";
         }
 
         protected override Task<List<BankCheck>> LoadRecords() => _service.GetChecks();

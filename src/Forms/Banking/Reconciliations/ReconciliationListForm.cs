@@ -10,11 +10,8 @@ namespace elevator_desktop.Forms.Banking.Reconciliations
     {
         private readonly BankingService _service = new BankingService();
 
-        public ReconciliationListForm() : base("التسويات البنكية", "AccountNumber", "الحساب", "statement_date", "تاريخ الكشف", "statement_balance", "رصيد الكشف", "book_balance", "الرصيد الدفتري", "difference", "الفرق")
+        public ReconciliationListForm() : base("التسويات البنكية", "AccountNumber", "الحساب", "statement_date", "تاريخ الكشف", "$statement_balance", "رصيد الكشف", "$book_balance", "الرصيد الدفتري", "$difference", "الفرق")
         {
-            gridView1.Columns["statement_balance"].DisplayFormat.FormatString = "n2";
-            gridView1.Columns["book_balance"].DisplayFormat.FormatString = "n2";
-            gridView1.Columns["difference"].DisplayFormat.FormatString = "n2";
         }
 
         protected override Task<List<BankReconciliation>> LoadRecords() => _service.GetReconciliations();

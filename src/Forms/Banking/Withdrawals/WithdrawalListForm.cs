@@ -10,9 +10,8 @@ namespace elevator_desktop.Forms.Banking.Withdrawals
     {
         private readonly BankingService _service = new BankingService();
 
-        public WithdrawalListForm() : base("عمليات السحب", "AccountNumber", "الحساب", "transaction_date", "التاريخ", "amount", "المبلغ", "reference", "المرجع", "description", "الوصف")
+        public WithdrawalListForm() : base("عمليات السحب", "AccountNumber", "الحساب", "transaction_date", "التاريخ", "$amount", "المبلغ", "reference", "المرجع", "description", "الوصف")
         {
-            gridView1.Columns["amount"].DisplayFormat.FormatString = "n2";
         }
 
         protected override Task<List<BankTransaction>> LoadRecords() => _service.GetWithdrawals();

@@ -10,9 +10,8 @@ namespace elevator_desktop.Forms.Customers.Contracts
     {
         private readonly CustomerService _service = new CustomerService();
 
-        public CustomerContractListForm() : base("عقود العملاء", "contract_number", "رقم العقد", "title", "العنوان", "CustomerName", "العميل", "start_date", "تاريخ البداية", "end_date", "تاريخ النهاية", "value", "القيمة", "status", "الحالة")
+        public CustomerContractListForm() : base("عقود العملاء", "contract_number", "رقم العقد", "title", "العنوان", "CustomerName", "العميل", "start_date", "تاريخ البداية", "end_date", "تاريخ النهاية", "$value", "القيمة", "status", "الحالة")
         {
-            gridView1.Columns["value"].DisplayFormat.FormatString = "n2";
         }
 
         protected override Task<List<CustomerContract>> LoadRecords() => _service.GetCustomerContracts();

@@ -10,9 +10,8 @@ namespace elevator_desktop.Forms.Customers.Payments
     {
         private readonly CustomerService _service = new CustomerService();
 
-        public CustomerPaymentListForm() : base("مدفوعات العملاء", "CustomerName", "العميل", "InvoiceNumber", "الفاتورة", "payment_date", "التاريخ", "amount", "المبلغ", "method", "طريقة الدفع")
+        public CustomerPaymentListForm() : base("مدفوعات العملاء", "CustomerName", "العميل", "InvoiceNumber", "الفاتورة", "payment_date", "التاريخ", "$amount", "المبلغ", "method", "طريقة الدفع")
         {
-            gridView1.Columns["amount"].DisplayFormat.FormatString = "n2";
         }
 
         protected override Task<List<CustomerPayment>> LoadRecords() => _service.GetCustomerPayments();

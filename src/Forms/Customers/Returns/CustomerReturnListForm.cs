@@ -10,9 +10,8 @@ namespace elevator_desktop.Forms.Customers.Returns
     {
         private readonly CustomerService _service = new CustomerService();
 
-        public CustomerReturnListForm() : base("مرتجع فواتير العملاء", "return_number", "رقم المرتجع", "CustomerName", "العميل", "InvoiceNumber", "الفاتورة", "return_date", "التاريخ", "total_amount", "الإجمالي", "status", "الحالة")
+        public CustomerReturnListForm() : base("مرتجع فواتير العملاء", "return_number", "رقم المرتجع", "CustomerName", "العميل", "InvoiceNumber", "الفاتورة", "return_date", "التاريخ", "$total_amount", "الإجمالي", "status", "الحالة")
         {
-            gridView1.Columns["total_amount"].DisplayFormat.FormatString = "n2";
             gridView1.Columns["return_date"].DisplayFormat.FormatString = "yyyy-MM-dd";
             AddButton("إضافة مرتجع", () => OpenDialog(new CustomerReturnForm(null)));
             AddActions(("عرض", r => OpenDialog(new CustomerReturnForm(r, true))), ("تعديل", r => OpenDialog(new CustomerReturnForm(r, false))));

@@ -10,9 +10,8 @@ namespace elevator_desktop.Forms.Inventory.Items
     {
         private readonly InventoryService _service = new InventoryService();
 
-        public ItemListForm() : base("قائمة الأصناف", "code", "الكود", "name", "اسم الصنف", "CategoryName", "التصنيف", "UnitName", "الوحدة", "sale_price", "سعر البيع", "StatusName", "الحالة")
+        public ItemListForm() : base("قائمة الأصناف", "code", "الكود", "name", "اسم الصنف", "CategoryName", "التصنيف", "UnitName", "الوحدة", "$sale_price", "سعر البيع", "StatusName", "الحالة")
         {
-            gridView1.Columns["sale_price"].DisplayFormat.FormatString = "n2";
         }
 
         protected override Task<List<Item>> LoadRecords() => _service.GetItems();

@@ -10,9 +10,8 @@ namespace elevator_desktop.Forms.Purchasing.PurchaseOrders
     {
         private readonly PurchasingService _service = new PurchasingService();
 
-        public PurchaseOrderListForm() : base("أوامر الشراء", "number", "رقم الأمر", "SupplierName", "المورد", "date", "التاريخ", "total_amount", "الإجمالي", "status", "الحالة")
+        public PurchaseOrderListForm() : base("أوامر الشراء", "number", "رقم الأمر", "SupplierName", "المورد", "date", "التاريخ", "$total_amount", "الإجمالي", "status", "الحالة")
         {
-            gridView1.Columns["total_amount"].DisplayFormat.FormatString = "n2";
         }
 
         protected override Task<List<PurchaseDocument>> LoadRecords() => _service.GetPurchaseOrders();

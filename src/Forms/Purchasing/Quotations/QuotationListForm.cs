@@ -10,9 +10,8 @@ namespace elevator_desktop.Forms.Purchasing.Quotations
     {
         private readonly PurchasingService _service = new PurchasingService();
 
-        public QuotationListForm() : base("عروض الأسعار", "number", "رقم العرض", "SupplierName", "المورد", "date", "التاريخ", "total_amount", "الإجمالي", "status", "الحالة")
+        public QuotationListForm() : base("عروض الأسعار", "number", "رقم العرض", "SupplierName", "المورد", "date", "التاريخ", "$total_amount", "الإجمالي", "status", "الحالة")
         {
-            gridView1.Columns["total_amount"].DisplayFormat.FormatString = "n2";
         }
 
         protected override Task<List<PurchaseDocument>> LoadRecords() => _service.GetQuotations();

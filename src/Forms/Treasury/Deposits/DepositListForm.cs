@@ -12,9 +12,8 @@ namespace elevator_desktop.Forms.Treasury.Deposits
 
         public DepositListForm() : base("سندات القبض/الإيداع",
             "reference_number", "رقم المرجع", "TreasuryName", "الخزينة", "AccountName", "الحساب",
-            "deposit_date", "التاريخ", "amount", "المبلغ", "status", "الحالة")
+            "deposit_date", "التاريخ", "$amount", "المبلغ", "status", "الحالة")
         {
-            gridView1.Columns["amount"].DisplayFormat.FormatString = "n2";
         }
 
         protected override Task<List<TreasuryDeposit>> LoadRecords() => _treasuryService.GetDeposits();

@@ -11,10 +11,9 @@ namespace elevator_desktop.Forms.Treasury.Payments
         private readonly TreasuryService _treasuryService = new TreasuryService();
 
         public PaymentListForm() : base("سندات الصرف",
-            "TreasuryName", "الخزينة", "AccountName", "الحساب", "payment_date", "التاريخ", "amount", "المبلغ",
+            "TreasuryName", "الخزينة", "AccountName", "الحساب", "payment_date", "التاريخ", "$amount", "المبلغ",
             "method", "طريقة الدفع", "beneficiary", "المستفيد", "description", "الوصف")
         {
-            gridView1.Columns["amount"].DisplayFormat.FormatString = "n2";
         }
 
         protected override Task<List<TreasuryPayment>> LoadRecords() => _treasuryService.GetPayments();

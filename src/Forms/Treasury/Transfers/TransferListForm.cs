@@ -11,9 +11,8 @@ namespace elevator_desktop.Forms.Treasury.Transfers
         private readonly TreasuryService _treasuryService = new TreasuryService();
 
         public TransferListForm() : base("التحويلات بين الخزائن",
-            "FromTreasuryName", "من خزينة", "ToTreasuryName", "إلى خزينة", "transfer_date", "التاريخ", "amount", "المبلغ", "description", "الوصف")
+            "FromTreasuryName", "من خزينة", "ToTreasuryName", "إلى خزينة", "transfer_date", "التاريخ", "$amount", "المبلغ", "description", "الوصف")
         {
-            gridView1.Columns["amount"].DisplayFormat.FormatString = "n2";
         }
 
         protected override Task<List<TreasuryTransfer>> LoadRecords() => _treasuryService.GetTransfers();

@@ -10,9 +10,8 @@ namespace elevator_desktop.Forms.Treasury.Treasuries
         private readonly TreasuryService _treasuryService = new TreasuryService();
 
         public TreasuryListForm() : base("الخزائن",
-            "code", "الكود", "name", "اسم الخزينة", "BranchName", "الفرع", "current_balance", "الرصيد الحالي", "StatusName", "الحالة")
+            "code", "الكود", "name", "اسم الخزينة", "BranchName", "الفرع", "$current_balance", "الرصيد الحالي", "StatusName", "الحالة")
         {
-            gridView1.Columns["current_balance"].DisplayFormat.FormatString = "n2";
             AddButton("إضافة خزينة", () => OpenDialog(new TreasuryCreateForm(null)));
         }
 
