@@ -181,7 +181,7 @@ namespace elevator_desktop.Tests
         }
 
         [Fact]
-        public void TreasuryDetailsDeleteTheTreasury()
+        public void TreasuryDetailsEditAndDeleteTheTreasury()
         {
             int main = Id(Post("desktop/treasuries", new { code = "T1", name = "الرئيسية" }));
 
@@ -189,7 +189,16 @@ namespace elevator_desktop.Tests
             {
                 var form = new TreasuryDetailsForm(main);
                 form.Show();
-                Assert.True(Pump(() => Field<LabelControl>(form, "lblNameValue").Text == "الرئيسية"));
+                var name = Field<LabelControl>(form, "lblNameValue");
+                Assert.True(Pump(() => name.Text == "الرئيسية"));
+                OnDialog = OnceEach(dialog =>
+                {
+                    Field<TextEdit>(dialog, "txtName").Text = "خزينة المقر";
+                    Field<SimpleButton>(dialog, "btnSave").PerformClick();
+                    return false;
+                });
+                Field<SimpleButton>(form, "btnEdit").PerformClick();
+                Assert.True(Pump(() => name.Text == "خزينة المقر"));
                 Field<SimpleButton>(form, "btnDelete").PerformClick();
                 Assert.True(Pump(() => form.IsDisposed));
             });
