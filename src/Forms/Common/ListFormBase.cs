@@ -85,6 +85,18 @@ namespace elevator_desktop.Forms.Common
             }
         }
 
+        /// <summary>
+        /// يعرض تفاصيل سجل في نافذة حوار، ويعيد تحميل القائمة بعد إغلاقها إذا طُلب
+        /// </summary>
+        protected void ShowDetails(Form form, bool reload)
+        {
+            using (form)
+            {
+                form.ShowDialog();
+            }
+            if (reload) LoadData();
+        }
+
         protected async void LoadData()
         {
             try

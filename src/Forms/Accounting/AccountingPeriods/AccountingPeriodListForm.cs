@@ -17,13 +17,6 @@ namespace elevator_desktop.Forms.Accounting.AccountingPeriods
 
         protected override Task<List<AccountingPeriod>> LoadRecords() => _accountingService.GetAccountingPeriods();
 
-        protected override void OpenRecord(AccountingPeriod period)
-        {
-            using (var form = new AccountingPeriodDetailsForm(period.id))
-            {
-                form.ShowDialog();
-            }
-            LoadData();
-        }
+        protected override void OpenRecord(AccountingPeriod period) => ShowDetails(new AccountingPeriodDetailsForm(period.id), true);
     }
 }

@@ -19,13 +19,6 @@ namespace elevator_desktop.Forms.Accounting.CostCenters
 
         protected override Task<List<CostCenter>> LoadRecords() => _costCenterService.GetCostCenters();
 
-        protected override void OpenRecord(CostCenter center)
-        {
-            using (var form = new CostCenterDetailsForm(center.id))
-            {
-                form.ShowDialog();
-            }
-            LoadData();
-        }
+        protected override void OpenRecord(CostCenter center) => ShowDetails(new CostCenterDetailsForm(center.id), true);
     }
 }

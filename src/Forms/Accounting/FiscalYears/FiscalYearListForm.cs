@@ -17,13 +17,6 @@ namespace elevator_desktop.Forms.Accounting.FiscalYears
 
         protected override Task<List<FiscalYear>> LoadRecords() => _accountingService.GetFiscalYears();
 
-        protected override void OpenRecord(FiscalYear year)
-        {
-            using (var form = new FiscalYearDetailsForm(year.id))
-            {
-                form.ShowDialog();
-            }
-            LoadData();
-        }
+        protected override void OpenRecord(FiscalYear year) => ShowDetails(new FiscalYearDetailsForm(year.id), true);
     }
 }

@@ -18,13 +18,6 @@ namespace elevator_desktop.Forms.Accounting.JournalEntries
 
         protected override Task<List<JournalEntry>> LoadRecords() => _accountingService.GetJournalEntries();
 
-        protected override void OpenRecord(JournalEntry entry)
-        {
-            using (var form = new JournalEntryDetailsForm(entry.id))
-            {
-                form.ShowDialog();
-            }
-            LoadData();
-        }
+        protected override void OpenRecord(JournalEntry entry) => ShowDetails(new JournalEntryDetailsForm(entry.id), true);
     }
 }

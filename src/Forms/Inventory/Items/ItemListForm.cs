@@ -16,12 +16,6 @@ namespace elevator_desktop.Forms.Inventory.Items
 
         protected override Task<List<Item>> LoadRecords() => _service.GetItems();
 
-        protected override void OpenRecord(Item item)
-        {
-            using (var form = new ItemDetailsForm(item.id))
-            {
-                form.ShowDialog();
-            }
-        }
+        protected override void OpenRecord(Item item) => ShowDetails(new ItemDetailsForm(item.id), false);
     }
 }

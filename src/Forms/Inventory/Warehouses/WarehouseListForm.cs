@@ -16,13 +16,6 @@ namespace elevator_desktop.Forms.Inventory.Warehouses
 
         protected override Task<List<Warehouse>> LoadRecords() => _service.GetWarehouses();
 
-        protected override void OpenRecord(Warehouse warehouse)
-        {
-            using (var form = new WarehouseDetailsForm(warehouse.id))
-            {
-                form.ShowDialog();
-            }
-            LoadData();
-        }
+        protected override void OpenRecord(Warehouse warehouse) => ShowDetails(new WarehouseDetailsForm(warehouse.id), true);
     }
 }

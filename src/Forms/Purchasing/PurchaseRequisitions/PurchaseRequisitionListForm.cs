@@ -16,12 +16,6 @@ namespace elevator_desktop.Forms.Purchasing.PurchaseRequisitions
 
         protected override Task<List<PurchaseRequisition>> LoadRecords() => _service.GetPurchaseRequisitions();
 
-        protected override void OpenRecord(PurchaseRequisition requisition)
-        {
-            using (var form = new PurchaseRequisitionDetailsForm(requisition.id))
-            {
-                form.ShowDialog();
-            }
-        }
+        protected override void OpenRecord(PurchaseRequisition requisition) => ShowDetails(new PurchaseRequisitionDetailsForm(requisition.id), false);
     }
 }

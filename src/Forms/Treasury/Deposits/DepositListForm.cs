@@ -18,12 +18,6 @@ namespace elevator_desktop.Forms.Treasury.Deposits
 
         protected override Task<List<TreasuryDeposit>> LoadRecords() => _treasuryService.GetDeposits();
 
-        protected override void OpenRecord(TreasuryDeposit deposit)
-        {
-            using (var form = new DepositDetailsForm(deposit))
-            {
-                form.ShowDialog();
-            }
-        }
+        protected override void OpenRecord(TreasuryDeposit deposit) => ShowDetails(new DepositDetailsForm(deposit), false);
     }
 }

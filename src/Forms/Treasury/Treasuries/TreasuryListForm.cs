@@ -17,13 +17,6 @@ namespace elevator_desktop.Forms.Treasury.Treasuries
 
         protected override Task<List<Models.Treasury>> LoadRecords() => _treasuryService.GetTreasuries();
 
-        protected override void OpenRecord(Models.Treasury treasury)
-        {
-            using (var form = new TreasuryDetailsForm(treasury.id))
-            {
-                form.ShowDialog();
-            }
-            LoadData();
-        }
+        protected override void OpenRecord(Models.Treasury treasury) => ShowDetails(new TreasuryDetailsForm(treasury.id), true);
     }
 }
