@@ -37,6 +37,9 @@ namespace elevator_desktop.Tests
             Post("desktop/warehouses", new { name = "الرئيسي" });
             foreach (var (code, name) in new[] { ("1103", "العملاء"), ("4101", "المبيعات"), ("2103", "ضريبة القيمة المضافة") })
                 Post("desktop/chart-of-accounts", new { code, name });
+            int year = Id(Post("desktop/fiscal-years", new { name = "سنة 2026", start_date = "2026-01-01", end_date = "2026-12-31" }));
+            Post("desktop/accounting-periods", new { fiscal_year_id = year, name = "أبريل", start_date = "2026-04-01", end_date = "2026-04-30" });
+            int may = Id(Post("desktop/accounting-periods", new { fiscal_year_id = year, name = "مايو", start_date = "2026-05-01", end_date = "2026-05-31" }));
             int mine = Invoice("INV-1", customer, company, new { item_id = motor, item_unit_id = unit, quantity = 1, unit_price = 100, tax_rate = 15, total = 115 });
             Invoice("INV-2", customer);
             SessionManager.User.company_id = company;
@@ -65,6 +68,7 @@ namespace elevator_desktop.Tests
             });
 
             var entry = List("journal-entries").Single();
+            Assert.Equal($"{year} {may}", $"{entry["fiscal_year_id"]} {entry["accounting_period_id"]}");
             Assert.Equal(new[] { "115:0", "0:100", "0:15" }, ((IEnumerable)entry["details"]).Cast<Dictionary<string, object>>().Select(d => $"{d["debit_amount"]}:{d["credit_amount"]}"));
             var issue = List("inventory-documents").Single();
             Assert.Equal($"issue {motor} 1", $"{issue["type"]} {((IEnumerable)issue["items"]).Cast<Dictionary<string, object>>().Single()["item_id"]} {issue["items_count"]}");
@@ -113,6 +117,29 @@ namespace elevator_desktop.Tests
                 Assert.Equal("391.00", Field<TextEdit>(form, "txtTotalAmount").Text);
                 Field<SimpleButton>(form, "btnSave").PerformClick();
                 Assert.True(Pump(() => form.IsDisposed));
+
+                // Opened again from the list, to view and then to edit and save unchanged, it keeps its line totals, tax and total.
+                var list = new CustomerInvoiceListForm();
+                Shown(list, 1);
+                string[] seen = null;
+                OnDialog = dialog =>
+                {
+                    var items = Field<GridControl>(dialog, "gridControlItems");
+                    seen = new[] { Field<TextEdit>(dialog, "txtTaxAmount").Text, Field<TextEdit>(dialog, "txtTotalAmount").Text }.Concat(Rows(items).Select(r => r[7])).ToArray();
+                    return Rows(items).Count == 2;
+                };
+                Click(Field<GridControl>(list, "gridControl1"), 0, "الإجراءات", 0, 8);
+                Assert.True(Pump(() => seen?.Length == 4));
+                Assert.Equal(new[] { "51.00", "391.00", "230.00", "161.00" }, seen);
+                bool saved = false;
+                OnDialog = OnceEach(dialog =>
+                {
+                    Assert.True(Pump(() => Rows(Field<GridControl>(dialog, "gridControlItems")).Count == 2));
+                    Save(dialog);
+                    return saved = true;
+                });
+                Click(Field<GridControl>(list, "gridControl1"), 0, "الإجراءات", 3, 8);
+                Assert.True(Pump(() => saved));
             });
 
             var invoice = List("customer-invoices").Single();

@@ -55,6 +55,12 @@ namespace ElevatorApi
             _store.Extras["customer-invoices"] = i =>
             {
                 i["contract_title"] = Store.Get(Store.Get(i, "customer_contract") as Row ?? new Row(), "title");
+                foreach (var line in Store.Children(i, "items"))
+                {
+                    decimal net = Store.Num(Store.Get(line, "quantity")) * Store.Num(Store.Get(line, "unit_price")) - Store.Num(Store.Get(line, "discount_amount"));
+                    line["tax_amount"] = net * Store.Num(Store.Get(line, "tax_rate")) / 100;
+                    line["total"] = net + (decimal)line["tax_amount"];
+                }
                 Paid(i, "customer-payments", "customer_invoice_id");
                 i["zatca_status"] = Store.Get(T("zatca-operations").LastOrDefault(o => Is(o, "customer_invoice_id", i["id"])) ?? new Row(), "status") ?? "not_sent";
             };
@@ -302,11 +308,15 @@ namespace ElevatorApi
             if (receivables == null || sales == null || vat == null)
                 return Answer.Fail(422, "حسابات العملاء (1103) والمبيعات (4101) والضريبة (2103) غير معرفة في دليل الحسابات");
             decimal total = Store.Num(Store.Get(invoice, "total_amount")), tax = Store.Num(Store.Get(invoice, "tax_amount"));
+            DateTime? date = Store.Date(Store.Get(invoice, "invoice_date"));
+            bool Holds(Row r) => Store.Date(Store.Get(r, "start_date")) <= date && date <= Store.Date(Store.Get(r, "end_date"));
+            Row year = T("fiscal-years").FirstOrDefault(Holds), period = T("accounting-periods").FirstOrDefault(p => year != null && Is(p, "fiscal_year_id", year["id"]) && Holds(p));
             Row Line(Row account, decimal debit, decimal credit) => new Row { ["account_id"] = account["id"], ["description"] = "فاتورة " + S(invoice, "invoice_number"), ["debit_amount"] = debit, ["credit_amount"] = credit };
             var entry = _store.Insert("journal-entries", new Row
             {
                 ["reference_number"] = "JE-" + S(invoice, "invoice_number"), ["entry_date"] = Store.Get(invoice, "invoice_date"),
                 ["description"] = "قيد فاتورة العميل " + S(invoice, "invoice_number"), ["status"] = "draft",
+                ["fiscal_year_id"] = year?["id"], ["accounting_period_id"] = period?["id"],
                 ["customer_invoice_id"] = invoice["id"], ["company_id"] = Store.Get(invoice, "company_id"), ["created_by"] = user["id"],
                 ["details"] = new List<object> { Line(receivables, total, 0), Line(sales, 0, total - tax), Line(vat, 0, tax) },
             });
