@@ -32,6 +32,45 @@ namespace elevator_desktop.Tests
         }
 
         [Fact]
+        public void UnitDeletedWithYesIsGoneFromTheServerAndTheList()
+        {
+            Post("desktop/units", new { name = "قطعة" });
+            Post("desktop/units", new { name = "متر" });
+
+            Ui(() =>
+            {
+                var form = new UnitListForm();
+                form.Show();
+                var grid = Field<GridControl>(form, "gridControl1");
+                Assert.True(Pump(() => Rows(grid).Count == 2));
+                Click(grid, 0, "الإجراءات", 1, 2);
+                Assert.True(Pump(() => Rows(grid).Count == 1));
+                Assert.Equal("متر", Rows(grid)[0][1]);
+            });
+            Assert.Single((System.Collections.IList)Call("GET", "desktop/units"));
+        }
+
+        [Fact]
+        public void WarehouseAddedFromTheListIsStoredAndShown()
+        {
+            Ui(() =>
+            {
+                var list = new WarehouseListForm();
+                Shown(list, 0);
+                OnDialog = OnceEach(dialog =>
+                {
+                    Field<TextEdit>(dialog, "txtName").Text = "المخزن الرئيسي";
+                    Save(dialog);
+                    return false;
+                });
+                Field<PanelControl>(list, "panelTop").Controls.OfType<SimpleButton>().Single().PerformClick();
+                Assert.True(Pump(() => Rows(Field<GridControl>(list, "gridControl1")).Count == 1));
+                Assert.Equal("المخزن الرئيسي", Rows(Field<GridControl>(list, "gridControl1"))[0][1]);
+            });
+            Assert.Equal("المخزن الرئيسي", Get("desktop/warehouses/1")["name"]);
+        }
+
+        [Fact]
         public void ListWithoutAValidTokenShowsTheServersRefusal()
         {
             Post("desktop/units", new { name = "قطعة" });

@@ -7,6 +7,7 @@ namespace elevator_desktop.Services
     public class InventoryService : BaseService
     {
         public Task<List<Unit>> GetUnits() => GetList<Unit>("desktop/units");
+        public Task<bool> DeleteUnit(int id) => DeleteData($"desktop/units/{id}");
 
         public Task<List<Item>> GetItems(string search = null, int? categoryId = null, bool? isActive = null) =>
             GetList<Item>(Query("desktop/items", "search", search, "category_id", categoryId, "is_active", isActive));

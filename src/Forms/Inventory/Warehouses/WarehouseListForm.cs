@@ -12,6 +12,7 @@ namespace elevator_desktop.Forms.Inventory.Warehouses
 
         public WarehouseListForm() : base("المخازن", "code", "الكود", "name", "اسم المخزن", "address", "العنوان", "StatusName", "الحالة")
         {
+            AddButton("إضافة مخزن", () => OpenDialog(new WarehouseCreateForm(null)));
         }
 
         protected override Task<List<Warehouse>> LoadRecords() => _service.GetWarehouses();

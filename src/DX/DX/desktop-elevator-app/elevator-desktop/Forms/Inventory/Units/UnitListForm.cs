@@ -148,7 +148,7 @@ namespace elevator_desktop.Forms.Inventory.Units
             }
         }
 
-        private void ActionsRepo_ButtonClick(object sender, ButtonPressedEventArgs e)
+        private async void ActionsRepo_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
             var row = gridView1.GetFocusedRow() as Models.Unit;
             if (row == null) return;
@@ -162,6 +162,7 @@ namespace elevator_desktop.Forms.Inventory.Units
                 case "delete":
                     if (XtraMessageBox.Show($"هل أنت متأكد من حذف الوحدة: {row.name}؟", "تأكيد الحذف", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
+                        if (await _inventoryService.DeleteUnit(row.id)) LoadData();
                     }
                     break;
             }
