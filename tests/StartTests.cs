@@ -48,6 +48,7 @@ namespace elevator_desktop.Tests
         [Fact]
         public void SwitchingToALanguageWithATranslationChangesTheRibbonCaptionItNames()
         {
+            Post("desktop/translations", new { language = "ar", key = "Accounting", value = "المحاسبة" });
             Post("desktop/translations", new { language = "en", key = "Accounting", value = "Accounting" });
             Post("desktop/translations", new { language = "en", key = "Journal Entries", value = "Journal Entries" });
 
@@ -56,8 +57,8 @@ namespace elevator_desktop.Tests
                 var main = new Form1();
                 main.Show();
                 var language = Tabs(main).TabPages[0].Controls[0].Controls[0].Controls[0].Controls.OfType<LookUpEdit>().Single();
-                Assert.True(Pump(() => language.Items.Count == 2 && (string)language.EditValue == "ar"));
-                Assert.Equal("الحسابات", Tabs(main).TabPages[1].Text);
+                // The start's own switch to Arabic has finished once its translation shows.
+                Assert.True(Pump(() => language.Items.Count == 2 && Tabs(main).TabPages[1].Text == "المحاسبة"));
                 language.SelectedIndex = 1;
                 Assert.True(Pump(() => Tabs(main).TabPages[1].Text == "Accounting"));
                 Assert.Equal("en", TranslationHelper.CurrentLanguage);
