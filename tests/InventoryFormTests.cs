@@ -56,6 +56,7 @@ namespace elevator_desktop.Tests
             Ui(() =>
             {
                 var list = new WarehouseListForm();
+                var grid = Field<GridControl>(list, "gridControl1");
                 Shown(list, 0);
                 OnDialog = OnceEach(dialog =>
                 {
@@ -64,8 +65,8 @@ namespace elevator_desktop.Tests
                     return false;
                 });
                 Field<PanelControl>(list, "panelTop").Controls.OfType<SimpleButton>().Single().PerformClick();
-                Assert.True(Pump(() => Rows(Field<GridControl>(list, "gridControl1")).Count == 1));
-                Assert.Equal("المخزن الرئيسي", Rows(Field<GridControl>(list, "gridControl1"))[0][1]);
+                Assert.True(Pump(() => Rows(grid).Count == 1));
+                Assert.Equal("المخزن الرئيسي", Rows(grid)[0][1]);
             });
             Assert.Equal("المخزن الرئيسي", Get("desktop/warehouses/1")["name"]);
         }

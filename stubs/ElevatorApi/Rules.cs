@@ -2,7 +2,8 @@
 // actions on one record and the reports, all worked out from the stored records.
 // A customer invoice's journal entry takes its accounts from the chart of accounts by code:
 // 1103 receivables (debited with the invoice's total), 4101 sales (credited with its net) and
-// 2103 VAT (credited with its tax), and the fiscal year and period whose dates hold the invoice date. Its inventory issuance issues the invoice's lines from the first warehouse.
+// 2103 VAT (credited with its tax), and the fiscal year and period whose dates hold the invoice date.
+// Its inventory issuance issues the invoice's lines from the first warehouse.
 // ZATCA's own servers cannot be had: sending an invoice records a ZATCA reporting operation for it with
 // the status "reported", as if ZATCA had accepted it.
 using System;
