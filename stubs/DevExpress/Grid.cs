@@ -496,7 +496,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (hit.RowHandle < 0 || hit.Column == null) return;
             if (hit.ButtonIndex >= 0)
             {
-                if (hit.RowHandle >= _rows.Count) return;
+                // As in DevExpress, an in-place editor's buttons work only where the view and the column can be edited.
+                if (hit.RowHandle >= _rows.Count || !OptionsBehavior.Editable || !hit.Column.OptionsColumn.AllowEdit) return;
                 _focusedRow = hit.RowHandle;
                 FocusedColumn = hit.Column;
                 var repo = (RepositoryItemButtonEdit)hit.Column.ColumnEdit;

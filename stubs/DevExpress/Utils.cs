@@ -19,7 +19,7 @@ namespace DevExpress.Utils
         public string GetDisplayText(object value)
         {
             if (value == null || value == DBNull.Value) return "";
-            if (string.IsNullOrEmpty(FormatString) || !(value is IFormattable f)) return value.ToString();
+            if (FormatType == FormatType.None || string.IsNullOrEmpty(FormatString) || !(value is IFormattable f)) return value.ToString();
             return FormatString.Contains("{") ? string.Format(FormatString, value) : f.ToString(FormatString, null);
         }
     }

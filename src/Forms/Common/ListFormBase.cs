@@ -31,7 +31,7 @@ namespace elevator_desktop.Forms.Common
             for (int i = 0; i + 1 < columns.Length; i += 2)
             {
                 var column = gridView1.Columns.AddVisible(columns[i].TrimStart('$'), columns[i + 1]);
-                if (columns[i].StartsWith("$")) column.DisplayFormat.FormatString = "n2";
+                if (columns[i].StartsWith("$")) { column.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric; column.DisplayFormat.FormatString = "n2"; }
             }
             gridView1.DoubleClick += (s, e) =>
             {
@@ -71,6 +71,9 @@ namespace elevator_desktop.Forms.Common
                 if (gridView1.GetFocusedRow() is T row) ((Action<T>)e.Button.Tag)(row);
             };
             gridControl1.RepositoryItems.Add(repo);
+            // الأزرار تعمل في جدول قابل للتحرير؛ بقية الأعمدة تبقى للقراءة فقط
+            gridView1.OptionsBehavior.Editable = true;
+            foreach (var column in gridView1.Columns) column.OptionsColumn.AllowEdit = false;
             gridView1.Columns.AddVisible("actions", "الإجراءات").ColumnEdit = repo;
         }
 

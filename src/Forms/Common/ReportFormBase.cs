@@ -30,7 +30,7 @@ namespace elevator_desktop.Forms.Common
             for (int i = 0; i + 1 < columns.Length; i += 2)
             {
                 var column = gridView1.Columns.AddVisible(columns[i].TrimStart('$'), columns[i + 1]);
-                if (columns[i].StartsWith("$")) column.DisplayFormat.FormatString = "n2";
+                if (columns[i].StartsWith("$")) { column.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric; column.DisplayFormat.FormatString = "n2"; }
             }
             panelFilters.Controls.Add(btnShow);
             Controls.Add(gridControl1);

@@ -58,7 +58,7 @@ namespace elevator_desktop.Forms.Inventory.Documents
             gridView1.Columns.Clear();
 
             // Configure grid options
-            gridView1.OptionsBehavior.Editable = false;
+            gridView1.OptionsBehavior.Editable = true;
             gridView1.OptionsBehavior.ReadOnly = true;
             gridView1.OptionsView.ColumnAutoWidth = true;
             gridView1.OptionsView.ShowIndicator = false;

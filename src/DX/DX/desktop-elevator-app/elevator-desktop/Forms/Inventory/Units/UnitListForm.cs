@@ -37,7 +37,7 @@ namespace elevator_desktop.Forms.Inventory.Units
         private void SetupGrid()
         {
             gridView1.Columns.Clear();
-            gridView1.OptionsBehavior.Editable = false;
+            gridView1.OptionsBehavior.Editable = true;
             gridView1.OptionsBehavior.ReadOnly = true;
             
             gridView1.OptionsView.ColumnAutoWidth = true;
