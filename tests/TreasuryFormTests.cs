@@ -59,6 +59,7 @@ namespace elevator_desktop.Tests
                 Assert.Equal(new[] { "البرج", "1000", "0" }, Rows(grid)[0]);
                 Field<SpinEdit>(form, "nmAmount").Value = 1500;
                 save.PerformClick();
+                save.PerformClick();
                 Assert.True(Pump(() => form.IsDisposed));
             });
 

@@ -32,7 +32,10 @@ namespace elevator_desktop.Forms.Common
             btnCancel.Click += (s, e) => Close();
             btnSave.Click += async (s, e) =>
             {
-                if (!await Save()) return;
+                btnSave.Enabled = false;
+                bool saved = await Save();
+                btnSave.Enabled = true;
+                if (!saved) return;
                 if (SavedMessage != null) XtraMessageBox.Show(SavedMessage);
                 DialogResult = DialogResult.OK;
                 Close();

@@ -120,6 +120,7 @@ namespace elevator_desktop.Forms.Suppliers
             };
 
             bool success;
+            btnSave.Enabled = false;
             if (_supplier == null)
             {
                 success = await _supplierService.CreateSupplier(data);
@@ -128,6 +129,7 @@ namespace elevator_desktop.Forms.Suppliers
             {
                 success = await _supplierService.UpdateSupplier(_supplier.id, data);
             }
+            btnSave.Enabled = true;
 
             if (success)
             {

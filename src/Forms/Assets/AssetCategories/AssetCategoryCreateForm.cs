@@ -134,7 +134,9 @@ namespace elevator_desktop.Forms.Assets.AssetCategories
                 description = memoDescription.Text
             };
 
+            btnSave.Enabled = false;
             bool success = await _assetService.SaveCategory(categoryData);
+            btnSave.Enabled = true;
             if (success)
             {
                 XtraMessageBox.Show("تم حفظ فئة الأصول بنجاح");

@@ -165,7 +165,9 @@ namespace elevator_desktop.Forms.Treasury.Deposits
                 }).ToList()
             };
 
+            btnSave.Enabled = false;
             bool result = await _treasuryService.CreateDeposit(depositData);
+            btnSave.Enabled = true;
             if (result)
             {
                 XtraMessageBox.Show("تم الحفظ بنجاح");
