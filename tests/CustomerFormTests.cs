@@ -147,16 +147,19 @@ namespace elevator_desktop.Tests
         }
 
         [Fact]
-        public void InvoiceWithATakenNumberShowsTheArabicMessage()
+        public void NewInvoiceTakesTheMonthsNextNumberAndATakenNumberShowsTheArabicMessage()
         {
             int customer = Id(Post("desktop/customers", new { name = "برج المملكة" }));
             int unit = Id(Post("desktop/units", new { name = "قطعة" }));
             int motor = Id(Post("desktop/items", new { name = "محرك", primary_unit_id = unit, sale_price = 100 }));
-            Invoice("INV-" + DateTime.Now.ToString("yyyyMM") + "-0002", customer);
+            string month = "INV-" + DateTime.Now.ToString("yyyyMM") + "-", before = "INV-" + DateTime.Now.AddMonths(-1).ToString("yyyyMM") + "-";
+            foreach (var number in new[] { before + "0001", before + "0002", month + "0001" }) Invoice(number, customer);
 
             Ui(() =>
             {
                 var (form, view, grid) = OpenNewInvoice();
+                Assert.Equal(month + "0002", Field<TextEdit>(form, "txtInvoiceNumber").Text);
+                Invoice(month + "0002", customer);
                 Field<LookUpEdit>(form, "lueCustomer").EditValue = customer;
                 Field<SimpleButton>(form, "btnAddRow").PerformClick();
                 Assert.True(Pump(() => Rows(grid).Count == 1));
@@ -166,7 +169,7 @@ namespace elevator_desktop.Tests
                 Assert.True(Pump(() => Messages.Contains("رقم الفاتورة مستخدم بالفعل، يرجى استخدام رقم آخر")));
                 Assert.False(form.IsDisposed);
             });
-            Assert.Single(List("customer-invoices"));
+            Assert.Equal(4, List("customer-invoices").Count);
         }
 
         [Fact]
@@ -181,6 +184,7 @@ namespace elevator_desktop.Tests
                 form.Show();
                 var lookup = Field<LookUpEdit>(form, "lueCustomer");
                 Assert.True(Pump(() => lookup.Text == "برج المملكة"));
+                Assert.Equal(new[] { "100.00", "15.00", "115.00" }, new[] { "txtSubtotal", "txtTaxAmount", "txtTotalAmount" }.Select(t => Field<TextEdit>(form, t).Text));
                 Assert.True(lookup.ReadOnly);
                 Assert.False(Field<SimpleButton>(form, "btnSave").Visible);
                 Assert.False(Field<GridView>(form, "gridViewItems").OptionsBehavior.Editable);

@@ -118,10 +118,10 @@ namespace elevator_desktop.Forms.Customers.Invoices
             switch (command)
             {
                 case "View":
-                    new CustomerInvoiceForm(invoice, true).ShowDialog();
+                    using (var form = new CustomerInvoiceForm(invoice, true)) form.ShowDialog();
                     break;
                 case "Edit":
-                    if (new CustomerInvoiceForm(invoice, false).ShowDialog() == DialogResult.OK) LoadData();
+                    using (var form = new CustomerInvoiceForm(invoice, false)) if (form.ShowDialog() == DialogResult.OK) LoadData();
                     break;
                 case "Delete":
                     if (XtraMessageBox.Show("هل أنت متأكد من حذف هذه الفاتورة؟", "تأكيد الحذف", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -158,7 +158,7 @@ namespace elevator_desktop.Forms.Customers.Invoices
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            var form = new CustomerInvoiceForm(null, false);
+            using (var form = new CustomerInvoiceForm(null, false))
             if (form.ShowDialog() == DialogResult.OK)
             {
                 LoadData();
@@ -178,7 +178,7 @@ namespace elevator_desktop.Forms.Customers.Invoices
                     var fullInvoice = await _customerService.GetCustomerInvoice(selectedInvoice.id);
                     if (fullInvoice != null)
                     {
-                        var form = new CustomerInvoiceForm(fullInvoice, true);
+                        using (var form = new CustomerInvoiceForm(fullInvoice, true))
                         if (form.ShowDialog() == DialogResult.OK)
                         {
                             LoadData();

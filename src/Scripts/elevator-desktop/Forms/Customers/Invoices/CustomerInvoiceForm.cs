@@ -67,7 +67,8 @@ namespace elevator_desktop.Forms.Customers.Invoices
         {
             string invoicePrefix = "INV-" + DateTime.Now.ToString("yyyyMM") + "-";
             var existingInvoices = await _customerService.GetCustomerInvoices();
-            int nextNumber = existingInvoices.Count + 1;
+            int nextNumber = existingInvoices.Select(i => i.invoice_number ?? "").Where(n => n.StartsWith(invoicePrefix))
+                .Select(n => int.TryParse(n.Substring(invoicePrefix.Length), out int number) ? number : 0).DefaultIfEmpty(0).Max() + 1;
             txtInvoiceNumber.Text = invoicePrefix + nextNumber.ToString("D4");
         }
 
@@ -387,10 +388,10 @@ namespace elevator_desktop.Forms.Customers.Invoices
                 gridControlItems.DataSource = null;
                 gridControlItems.DataSource = _invoiceItems;
                 gridViewItems.RefreshData();
-            }
 
-            // إعادة حساب الإجماليات لاحقاً بعد التحميل
-            CalculateTotals();
+                // إعادة حساب الإجماليات من الأصناف بعد تحميلها
+                CalculateTotals();
+            }
         }
 
         private void SetViewOnly()
@@ -545,7 +546,7 @@ namespace elevator_desktop.Forms.Customers.Invoices
                 previewForm.Controls.Add(webBrowser);
                 previewForm.Controls.Add(panel);
 
-                previewForm.ShowDialog();
+                using (previewForm) previewForm.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -688,7 +689,7 @@ namespace elevator_desktop.Forms.Customers.Invoices
                 }
                 else
                 {
-                    string errorMessage = response.error;
+                    string errorMessage = response.error ?? "فشل في حفظ الفاتورة";
                     
                     if (response.errors != null && response.errors.Count > 0)
                     {
