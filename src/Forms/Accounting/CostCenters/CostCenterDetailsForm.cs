@@ -74,9 +74,9 @@ namespace elevator_desktop.Forms.Accounting.CostCenters
             lblBudgetValue.Text = costCenter.budget.HasValue ? costCenter.budget.Value.ToString("N2") : "";
             lblStatusValue.Text = costCenter.status == "active" ? "نشط" : "غير نشط";
             lblTypeValue.Text = costCenter.center_type == "parent" ? "رئيسي" : "فرعي";
-            if (costCenter.type != null) lblTypeDetailValue.Text = costCenter.type.name_ar;
-            if (costCenter.category != null) lblCategoryValue.Text = costCenter.category.name_ar;
-            if (costCenter.parent != null) lblParentValue.Text = costCenter.parent.name_ar;
+            lblTypeDetailValue.Text = costCenter.type != null ? costCenter.type.name_ar : "";
+            lblCategoryValue.Text = costCenter.category != null ? costCenter.category.name_ar : "";
+            lblParentValue.Text = costCenter.parent != null ? costCenter.parent.name_ar : "";
         }
 
         private void btnEdit_Click(object sender, EventArgs e)

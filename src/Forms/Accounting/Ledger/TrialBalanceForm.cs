@@ -63,6 +63,7 @@ namespace elevator_desktop.Forms.Accounting.Ledger
                 try
                 {
                     var year = await _accountingService.GetFiscalYear(fiscalYearId);
+                    if (!Equals(lueFiscalYears.EditValue, fiscalYearId)) return;
                     if (year != null && year.accounting_periods != null)
                     {
                         var periods = year.accounting_periods.ToList();

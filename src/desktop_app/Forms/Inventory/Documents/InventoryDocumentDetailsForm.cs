@@ -268,7 +268,8 @@ namespace elevator_desktop.Forms.Inventory.Documents
                             using (var response = request.GetResponse())
                             using (var stream = response.GetResponseStream())
                             {
-                                logoImage = Image.FromStream(stream);
+                                // نسخة مستقلة عن التدفق، لأن الرسم يتم بعد إغلاقه
+                                using (var image = Image.FromStream(stream)) logoImage = new Bitmap(image);
                             }
                         }
                         catch (Exception imgEx)
@@ -372,6 +373,7 @@ namespace elevator_desktop.Forms.Inventory.Documents
 
                     link.CreateDocument();
                     link.ShowPreviewDialog();
+                    logoImage?.Dispose();
                 }
             }
             catch (Exception ex)

@@ -284,9 +284,9 @@ namespace elevator_desktop.Forms.Treasury.Deposits
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             ClientSize = new System.Drawing.Size(760, 390);
+            Controls.Add(lblTitle);
             Controls.Add(groupControl1);
             Controls.Add(panelControl1);
-            Controls.Add(lblTitle);
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;

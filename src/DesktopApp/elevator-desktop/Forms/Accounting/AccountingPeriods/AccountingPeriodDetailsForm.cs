@@ -334,8 +334,8 @@ namespace elevator_desktop.Forms.Accounting.AccountingPeriods
             lblNameValue.Text = period.name;
 
             // عرض بيانات إضافية
-            if (period.fiscal_year != null)
-                lblFiscalYearValue.Text = period.fiscal_year.name;
+            lblFiscalYearValue.Text = period.fiscal_year != null ? period.fiscal_year.name : "";
+            lblStartDateValue.Text = lblEndDateValue.Text = "";
 
             if (!string.IsNullOrEmpty(period.start_date))
             {
