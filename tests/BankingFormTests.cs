@@ -49,6 +49,7 @@ namespace elevator_desktop.Tests
 
             Ui(() =>
             {
+                UseCulture("ar-SA");
                 var form = new BankingReportForm();
                 form.Show();
                 var grid = Field<GridControl>(form, "gridControl1");

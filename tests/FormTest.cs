@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -89,7 +90,7 @@ namespace elevator_desktop.Tests
         protected Dictionary<string, object> Get(string path) => (Dictionary<string, object>)Call("GET", path);
         protected static int Id(Dictionary<string, object> record) => (int)record["id"];
 
-        /// <summary>Runs the body on the UI thread, with message boxes and modal windows watched.</summary>
+        /// <summary>Runs the body on the UI thread, with message boxes and modal windows watched; the thread's culture is restored after it.</summary>
         protected void Ui(Action body)
         {
             Exception error = null;
@@ -101,7 +102,9 @@ namespace elevator_desktop.Tests
                     var watcher = new System.Windows.Forms.Timer { Interval = 50 };
                     watcher.Tick += (s, e) => Watch();
                     watcher.Start();
+                    var culture = Thread.CurrentThread.CurrentCulture;
                     try { body(); } catch (Exception ex) { error = ex; }
+                    Thread.CurrentThread.CurrentCulture = culture;
                     watcher.Dispose();
                     error = error ?? _watchError;
                     done.Set();
@@ -158,6 +161,9 @@ namespace elevator_desktop.Tests
             }
             return false;
         }
+
+        /// <summary>Gives the UI thread a workstation's culture, as Arabic (Saudi Arabia) with its Hijri calendar.</summary>
+        protected static void UseCulture(string name) => Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
 
         protected static void Settle()
         {

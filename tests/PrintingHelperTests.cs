@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 using System.Net;
 using System.Text;
 using elevator_desktop.Helpers;
@@ -10,12 +12,9 @@ namespace elevator_desktop.Tests
 {
     public class PrintingHelperTests
     {
-        [Fact]
-        public void QrCodeHoldsTheFiveTagsInOrderWithTheirByteLengths()
+        /// <summary>The QR code's fields, checking that their tags run 1, 2, 3... in order.</summary>
+        private static List<string> QrFields(byte[] bytes)
         {
-            var seller = "شركة المصاعد";
-            var bytes = Convert.FromBase64String(ZatcaQRCodeHelper.GenerateQRCode(seller, "300000000000003", new DateTime(2026, 1, 5, 10, 30, 0), 1150m, 150.5m));
-
             var fields = new List<string>();
             for (int i = 0, tag = 1; i < bytes.Length; tag++)
             {
@@ -23,10 +22,34 @@ namespace elevator_desktop.Tests
                 fields.Add(Encoding.UTF8.GetString(bytes, i + 2, bytes[i + 1]));
                 i += 2 + bytes[i + 1];
             }
+            return fields;
+        }
 
-            Assert.Equal(new[] { seller, "300000000000003", "2026-01-05T10:30:00Z", "1150.00", "150.50" }, fields);
+        [Fact]
+        public void QrCodeHoldsTheFiveTagsInOrderWithTheirByteLengths()
+        {
+            var seller = "شركة المصاعد";
+            var bytes = Convert.FromBase64String(ZatcaQRCodeHelper.GenerateQRCode(seller, "300000000000003", new DateTime(2026, 1, 5, 10, 30, 0, DateTimeKind.Utc), 1150m, 150.5m));
+
+            Assert.Equal(new[] { seller, "300000000000003", "2026-01-05T10:30:00Z", "1150.00", "150.50" }, QrFields(bytes));
             Assert.Equal(Encoding.UTF8.GetByteCount(seller), bytes[1]);
             Assert.True(bytes[1] > seller.Length);
+        }
+
+        [Fact]
+        public void QrCodeWritesUtcTimeAndDotAmountsWhateverTheWorkstationsCulture()
+        {
+            var culture = (CultureInfo)new CultureInfo("ar-SA").Clone();
+            culture.NumberFormat.NumberDecimalSeparator = ",";
+            var time = new DateTime(2026, 1, 5, 13, 30, 0, DateTimeKind.Local);
+            var saved = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = culture;
+            try
+            {
+                var fields = QrFields(Convert.FromBase64String(ZatcaQRCodeHelper.GenerateQRCode("شركة", "300000000000003", time, 1150m, 150.5m)));
+                Assert.Equal(new[] { time.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "Z", "1150.00", "150.50" }, fields.Skip(2));
+            }
+            finally { CultureInfo.CurrentCulture = saved; }
         }
 
         private static CustomerInvoice Invoice(string status) => new CustomerInvoice

@@ -58,13 +58,14 @@ namespace elevator_desktop.Tests
                 Line(1, mall, "500");
                 Assert.Equal(new[] { "البرج", "1000", "0" }, Rows(grid)[0]);
                 Field<SpinEdit>(form, "nmAmount").Value = 1500;
+                UseCulture("ar-SA");
                 save.PerformClick();
                 save.PerformClick();
                 Assert.True(Pump(() => form.IsDisposed));
             });
 
             var deposit = Deposits().Single();
-            Assert.Equal($"{treasury} {branch} {account} 1500 cash pending", string.Join(" ", new[] { "treasury_id", "branch_id", "account_id", "amount", "method", "status" }.Select(k => deposit[k])));
+            Assert.Equal($"{treasury} {branch} {account} 1500 cash pending {System.DateTime.Today:yyyy-MM-dd}", string.Join(" ", new[] { "treasury_id", "branch_id", "account_id", "amount", "method", "status", "deposit_date" }.Select(k => deposit[k])));
             var lines = ((IEnumerable)deposit["cost_centers"]).Cast<Dictionary<string, object>>().Select(l => $"{l["cost_center_id"]}:{l["amount"]}");
             Assert.Equal(new[] { $"{tower}:1000", $"{mall}:500" }, lines);
         }

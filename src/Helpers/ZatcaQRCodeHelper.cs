@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace elevator_desktop.Helpers
@@ -28,13 +29,13 @@ namespace elevator_desktop.Helpers
             values.AddRange(BuildTLV(2, taxNumber));
             
             // Tag 3: Timestamp
-            values.AddRange(BuildTLV(3, timestamp.ToString("yyyy-MM-ddTHH:mm:ssZ")));
+            values.AddRange(BuildTLV(3, timestamp.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ssZ", CultureInfo.InvariantCulture)));
             
             // Tag 4: Invoice Total
-            values.AddRange(BuildTLV(4, totalAmount.ToString("F2")));
+            values.AddRange(BuildTLV(4, totalAmount.ToString("F2", CultureInfo.InvariantCulture)));
             
             // Tag 5: Invoice Tax
-            values.AddRange(BuildTLV(5, taxAmount.ToString("F2")));
+            values.AddRange(BuildTLV(5, taxAmount.ToString("F2", CultureInfo.InvariantCulture)));
             
             return Convert.ToBase64String(values.ToArray());
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -46,7 +47,7 @@ namespace elevator_desktop.Services
                         error = answer.ContainsKey("message") ? Convert.ToString(answer["message"]) : response.ReasonPhrase,
                     };
                     if (answer.ContainsKey("errors") && answer["errors"] is IDictionary<string, object> errors)
-                        result.errors = errors.ToDictionary(e => e.Key, e => ((e.Value as IEnumerable) ?? new object[0]).Cast<object>().Select(Convert.ToString).ToList());
+                        result.errors = errors.ToDictionary(e => e.Key, e => (e.Value is string text ? new[] { text } : (e.Value as IEnumerable) ?? new object[0]).Cast<object>().Select(Convert.ToString).ToList());
                     return result;
                 }
             }
@@ -66,7 +67,7 @@ namespace elevator_desktop.Services
             {
                 var value = pairs[i + 1];
                 if (value == null) continue;
-                var text = value is bool b ? (b ? "1" : "0") : value is DateTime d ? d.ToString("yyyy-MM-dd") : Convert.ToString(value);
+                var text = value is bool b ? (b ? "1" : "0") : value is DateTime d ? d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : Convert.ToString(value);
                 parts.Add(pairs[i] + "=" + Uri.EscapeDataString(text));
             }
             return parts.Count == 0 ? path : path + "?" + string.Join("&", parts);

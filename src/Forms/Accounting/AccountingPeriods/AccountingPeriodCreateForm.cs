@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 using DevExpress.XtraEditors;
 using elevator_desktop.Forms.Common;
@@ -32,8 +33,8 @@ namespace elevator_desktop.Forms.Accounting.AccountingPeriods
             {
                 { "fiscal_year_id", _year.id },
                 { "name", txtName.Text },
-                { "start_date", deStartDate.DateTime.ToString("yyyy-MM-dd") },
-                { "end_date", deEndDate.DateTime.ToString("yyyy-MM-dd") },
+                { "start_date", deStartDate.DateTime.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) },
+                { "end_date", deEndDate.DateTime.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) },
                 { "status", "open" }
             });
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 using DevExpress.XtraEditors;
 using elevator_desktop.Forms.Common;
@@ -33,8 +34,8 @@ namespace elevator_desktop.Forms.Accounting.FiscalYears
             return await _accountingService.UpdateFiscalYear(_year.id, new Dictionary<string, object>
             {
                 { "name", txtName.Text },
-                { "start_date", deStartDate.DateTime.ToString("yyyy-MM-dd") },
-                { "end_date", deEndDate.DateTime.ToString("yyyy-MM-dd") },
+                { "start_date", deStartDate.DateTime.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) },
+                { "end_date", deEndDate.DateTime.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) },
                 { "notes", txtNotes.Text }
             });
         }

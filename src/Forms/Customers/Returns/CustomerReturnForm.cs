@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -104,7 +105,7 @@ namespace elevator_desktop.Forms.Customers.Returns
                 { "customer_id", lueCustomer.EditValue },
                 { "customer_invoice_id", lueInvoice.EditValue },
                 { "return_number", txtReturnNumber.Text },
-                { "return_date", deReturnDate.DateTime.ToString("yyyy-MM-dd") },
+                { "return_date", deReturnDate.DateTime.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) },
                 { "status", cboStatus.EditValue },
                 { "notes", txtNotes.Text },
                 { "total_amount", _returnItems.Sum(x => x.total) }

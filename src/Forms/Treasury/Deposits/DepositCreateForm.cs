@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
@@ -151,7 +152,7 @@ namespace elevator_desktop.Forms.Treasury.Deposits
                 branch_id = lueBranch.EditValue,
                 reference_number = txtReferenceNumber.Text,
                 account_id = lueAccount.EditValue,
-                deposit_date = deDate.DateTime.ToString("yyyy-MM-dd"),
+                deposit_date = deDate.DateTime.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture),
                 amount = nmAmount.Value,
                 method = cbeMethod.EditValue != null ? cbeMethod.EditValue.ToString() : "cash",
                 source = txtSource.Text,

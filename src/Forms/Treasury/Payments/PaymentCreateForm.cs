@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -50,7 +51,7 @@ namespace elevator_desktop.Forms.Treasury.Payments
             {
                 { "treasury_id", _treasuryId },
                 { "account_id", lueAccount.EditValue },
-                { "payment_date", deDate.DateTime.ToString("yyyy-MM-dd") },
+                { "payment_date", deDate.DateTime.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) },
                 { "amount", nmAmount.Value },
                 { "method", cbeMethod.EditValue },
                 { "beneficiary", txtBeneficiary.Text },

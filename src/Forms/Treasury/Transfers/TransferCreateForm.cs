@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -47,7 +48,7 @@ namespace elevator_desktop.Forms.Treasury.Transfers
                 { "from_treasury_id", _treasuryId },
                 { "to_treasury_id", lueToTreasury.EditValue },
                 { "amount", nmAmount.Value },
-                { "transfer_date", deDate.DateTime.ToString("yyyy-MM-dd") },
+                { "transfer_date", deDate.DateTime.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) },
                 { "description", txtDescription.Text }
             });
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -644,8 +645,8 @@ namespace elevator_desktop.Forms.Customers.Invoices
                     { "customer_id", lueCustomer.EditValue },
                     { "customer_contract_id", lueContract.EditValue },
                     { "invoice_number", txtInvoiceNumber.Text },
-                    { "invoice_date", deInvoiceDate.DateTime.ToString("yyyy-MM-dd") },
-                    { "due_date", deDueDate.DateTime.ToString("yyyy-MM-dd") },
+                    { "invoice_date", deInvoiceDate.DateTime.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) },
+                    { "due_date", deDueDate.DateTime.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) },
                     { "subtotal", _invoiceItems.Sum(x => (x.quantity ?? 0) * (x.unit_price ?? 0)) },
                     { "tax_amount", _invoiceItems.Sum(x => x.tax_amount ?? 0) },
                     { "total_amount", _invoiceItems.Sum(x => (x.quantity ?? 0) * (x.unit_price ?? 0)) - _invoiceItems.Sum(x => x.discount_amount ?? 0) + _invoiceItems.Sum(x => x.tax_amount ?? 0) },
