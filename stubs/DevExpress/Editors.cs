@@ -85,7 +85,7 @@ namespace DevExpress.XtraEditors
     {
         public TextEdit()
         {
-            Properties.Changed += () => base.ReadOnly = Properties.ReadOnly;
+            Properties.Changed += () => { base.ReadOnly = Properties.ReadOnly; UseSystemPasswordChar = Properties.UseSystemPasswordChar; };
             TextChanged += (s, e) => EditValueChanged?.Invoke(this, e);
         }
         public RepositoryItemTextEdit Properties { get; } = new RepositoryItemTextEdit();

@@ -92,7 +92,11 @@ namespace DevExpress.XtraEditors.Repository
         public void EndInit() { }
     }
 
-    public class RepositoryItemTextEdit : RepositoryItem { }
+    public class RepositoryItemTextEdit : RepositoryItem
+    {
+        private bool _useSystemPasswordChar;
+        public bool UseSystemPasswordChar { get => _useSystemPasswordChar; set { _useSystemPasswordChar = value; OnChanged(); } }
+    }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {

@@ -14,7 +14,7 @@ namespace elevator_desktop.Forms.Auth
         public LoginForm() : base("تسجيل الدخول - نظام إدارة المصاعد")
         {
             txtEmail = AddField("البريد الإلكتروني", new TextEdit());
-            txtPassword = AddField("كلمة المرور", new TextEdit { UseSystemPasswordChar = true });
+            txtPassword = AddField("كلمة المرور", new TextEdit { Properties = { UseSystemPasswordChar = true } });
             btnSave.Text = "دخول";
             SavedMessage = null;
             StartPosition = FormStartPosition.CenterScreen;

@@ -17,7 +17,7 @@ namespace elevator_desktop.Forms.Users
         {
             txtName = AddField("الاسم", new TextEdit());
             txtEmail = AddField("البريد الإلكتروني", new TextEdit());
-            txtPassword = AddField("كلمة المرور", new TextEdit { UseSystemPasswordChar = true });
+            txtPassword = AddField("كلمة المرور", new TextEdit { Properties = { UseSystemPasswordChar = true } });
             lueCompany = AddLookup("الشركة", "اختر الشركة");
             LoadCompanies();
         }

@@ -491,42 +491,42 @@ namespace elevator_desktop
             // btnWarehouseList
             // 
             this.btnWarehouseList.Caption = "المخازن";
-            this.btnWarehouseList.Id = 30;
+            this.btnWarehouseList.Id = 75;
             this.btnWarehouseList.Name = "btnWarehouseList";
             this.btnWarehouseList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnWarehouseList_ItemClick);
             // 
             // btnUnitList
             // 
             this.btnUnitList.Caption = "وحدات القياس";
-            this.btnUnitList.Id = 31;
+            this.btnUnitList.Id = 76;
             this.btnUnitList.Name = "btnUnitList";
             this.btnUnitList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnUnitList_ItemClick);
             // 
             // btnItemList
             // 
             this.btnItemList.Caption = "قائمة الأصناف";
-            this.btnItemList.Id = 32;
+            this.btnItemList.Id = 77;
             this.btnItemList.Name = "btnItemList";
             this.btnItemList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnItemList_ItemClick);
             // 
             // btnReceiptList
             // 
             this.btnReceiptList.Caption = "سندات الإضافة";
-            this.btnReceiptList.Id = 34;
+            this.btnReceiptList.Id = 78;
             this.btnReceiptList.Name = "btnReceiptList";
             this.btnReceiptList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnReceiptList_ItemClick);
             // 
             // btnTransferList
             // 
             this.btnTransferList.Caption = "سندات التحويل";
-            this.btnTransferList.Id = 35;
+            this.btnTransferList.Id = 79;
             this.btnTransferList.Name = "btnTransferList";
             this.btnTransferList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnTransferList_ItemClick);
             // 
             // btnInventoryCountList
             // 
             this.btnInventoryCountList.Caption = "جرد المخازن";
-            this.btnInventoryCountList.Id = 36;
+            this.btnInventoryCountList.Id = 80;
             this.btnInventoryCountList.Name = "btnInventoryCountList";
             this.btnInventoryCountList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnInventoryCountList_ItemClick);
             // 

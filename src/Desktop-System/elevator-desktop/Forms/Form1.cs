@@ -251,8 +251,10 @@ namespace elevator_desktop
 
         private void btnCreateRole_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var frm = new Forms.Permissions.RoleCreateForm();
-            frm.ShowDialog();
+            using (var frm = new Forms.Permissions.RoleCreateForm())
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void btnAssignRole_ItemClick(object sender, ItemClickEventArgs e)
@@ -267,8 +269,10 @@ namespace elevator_desktop
 
         private void btnCreateUser_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var frm = new Forms.Users.UserCreateForm();
-            frm.ShowDialog();
+            using (var frm = new Forms.Users.UserCreateForm())
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void btnChartOfAccounts_ItemClick(object sender, ItemClickEventArgs e)
