@@ -117,6 +117,7 @@ namespace elevator_desktop.Forms.Customers.Returns
             }
 
             bool success;
+            btnSave.Enabled = false;
             if (_return == null)
             {
                 success = await _customerService.PostData("desktop/customer-returns", apiData);
@@ -125,6 +126,7 @@ namespace elevator_desktop.Forms.Customers.Returns
             {
                 success = await _customerService.PutData($"desktop/customer-returns/{_return.id}", apiData);
             }
+            btnSave.Enabled = true;
 
             if (success)
             {
