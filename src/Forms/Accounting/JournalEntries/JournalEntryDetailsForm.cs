@@ -302,10 +302,10 @@ namespace elevator_desktop.Forms.Accounting.JournalEntries
                     // ترويسة الشركة
                     link.CreateReportHeaderArea += (s, args) =>
                     {
-                        var com = entry.company;
-                        var companyName = (com != null && !string.IsNullOrEmpty(com.name)) ? com.name : "المؤسسة التجريبية";
-                        var address = (com != null && !string.IsNullOrEmpty(com.address)) ? com.address : "";
-                        var phone = (com != null && !string.IsNullOrEmpty(com.phone)) ? com.phone : "";
+                        var company = entry.company;
+                        var companyName = (company != null && !string.IsNullOrEmpty(company.name)) ? company.name : "المؤسسة التجريبية";
+                        var address = (company != null && !string.IsNullOrEmpty(company.address)) ? company.address : "";
+                        var phone = (company != null && !string.IsNullOrEmpty(company.phone)) ? company.phone : "";
 
                         args.Graph.StringFormat = new DevExpress.XtraPrinting.BrickStringFormat(StringAlignment.Center);
                         args.Graph.Font = new Font("Tahoma", 16, FontStyle.Bold);

@@ -111,13 +111,13 @@ namespace elevator_desktop.Forms.Accounting.Ledger
 
                         foreach (var item in balancesList)
                         {
-                            if (item is IDictionary<string, object> b)
+                            if (item is IDictionary<string, object> balance)
                             {
                                 var row = dt.NewRow();
-                                row["account_code"] = b.ContainsKey("account_code") ? b["account_code"] : "";
-                                row["account_name"] = b.ContainsKey("account_name") ? b["account_name"] : "";
-                                row["debit_balance"] = b.ContainsKey("debit_balance") ? Convert.ToDecimal(b["debit_balance"]) : 0;
-                                row["credit_balance"] = b.ContainsKey("credit_balance") ? Convert.ToDecimal(b["credit_balance"]) : 0;
+                                row["account_code"] = balance.ContainsKey("account_code") ? balance["account_code"] : "";
+                                row["account_name"] = balance.ContainsKey("account_name") ? balance["account_name"] : "";
+                                row["debit_balance"] = balance.ContainsKey("debit_balance") ? Convert.ToDecimal(balance["debit_balance"]) : 0;
+                                row["credit_balance"] = balance.ContainsKey("credit_balance") ? Convert.ToDecimal(balance["credit_balance"]) : 0;
                                 dt.Rows.Add(row);
                             }
                         }

@@ -488,19 +488,19 @@ namespace elevator_desktop.Forms.Customers.Invoices
                 }
 
                 // 2. جلب بيانات الشركة
-                int? buyerCompanyId = Helpers.SessionManager.User?.company_id;
-                if (!buyerCompanyId.HasValue && fullInvoice.company_id.HasValue)
+                int? sellerCompanyId = Helpers.SessionManager.User?.company_id;
+                if (!sellerCompanyId.HasValue && fullInvoice.company_id.HasValue)
                 {
-                    buyerCompanyId = fullInvoice.company_id.Value;
+                    sellerCompanyId = fullInvoice.company_id.Value;
                 }
 
-                if (!buyerCompanyId.HasValue)
+                if (!sellerCompanyId.HasValue)
                 {
                     XtraMessageBox.Show("بيانات الشركة غير متوفرة", "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
-                var sellerCompany = await _companyService.GetCompany(buyerCompanyId.Value);
+                var sellerCompany = await _companyService.GetCompany(sellerCompanyId.Value);
                 if (sellerCompany == null)
                 {
                     XtraMessageBox.Show("تعذر جلب بيانات الشركة", "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);

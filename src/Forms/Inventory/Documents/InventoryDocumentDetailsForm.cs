@@ -364,11 +364,11 @@ namespace elevator_desktop.Forms.Inventory.Documents
                     {
                         args.Graph.Font = new Font("Tahoma", 10, FontStyle.Bold);
                         float width = args.Graph.ClientPageSize.Width;
-                        float col3 = width / 3;
+                        float signWidth = width / 3;
                         args.Graph.StringFormat = new BrickStringFormat(StringAlignment.Center);
-                        args.Graph.DrawString("توقيع المستلم", Color.Black, new RectangleF(0, 40, col3, 20), BorderSide.Top);
-                        args.Graph.DrawString("توقيع المحاسب", Color.Black, new RectangleF(col3, 40, col3, 20), BorderSide.Top);
-                        args.Graph.DrawString("توقيع أمين المخزن", Color.Black, new RectangleF(col3 * 2, 40, col3, 20), BorderSide.Top);
+                        args.Graph.DrawString("توقيع المستلم", Color.Black, new RectangleF(0, 40, signWidth, 20), BorderSide.Top);
+                        args.Graph.DrawString("توقيع المحاسب", Color.Black, new RectangleF(signWidth, 40, signWidth, 20), BorderSide.Top);
+                        args.Graph.DrawString("توقيع أمين المخزن", Color.Black, new RectangleF(signWidth * 2, 40, signWidth, 20), BorderSide.Top);
                     };
 
                     link.CreateDocument();

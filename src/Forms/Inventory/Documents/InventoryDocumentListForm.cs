@@ -91,34 +91,34 @@ namespace elevator_desktop.Forms.Inventory.Documents
             gridControl1.RepositoryItems.Add(_actionsRepo);
 
             // Add columns in order
-            GridColumn col0 = gridView1.Columns.AddVisible("rowIndex", "#");
-            col0.UnboundType = DevExpress.Data.UnboundColumnType.Integer;
-            col0.VisibleIndex = 0;
-            col0.Width = 40;
-            col0.OptionsColumn.AllowEdit = false;
-            col0.AppearanceHeader.Options.UseTextOptions = true;
-            col0.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            col0.AppearanceCell.Options.UseTextOptions = true;
-            col0.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            GridColumn colRowIndex = gridView1.Columns.AddVisible("rowIndex", "#");
+            colRowIndex.UnboundType = DevExpress.Data.UnboundColumnType.Integer;
+            colRowIndex.VisibleIndex = 0;
+            colRowIndex.Width = 40;
+            colRowIndex.OptionsColumn.AllowEdit = false;
+            colRowIndex.AppearanceHeader.Options.UseTextOptions = true;
+            colRowIndex.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            colRowIndex.AppearanceCell.Options.UseTextOptions = true;
+            colRowIndex.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
 
-            GridColumn col1 = gridView1.Columns.AddVisible("document_number", "رقم المستند");
-            col1.FieldName = "document_number";
-            col1.VisibleIndex = 1;
+            GridColumn colNumber = gridView1.Columns.AddVisible("document_number", "رقم المستند");
+            colNumber.FieldName = "document_number";
+            colNumber.VisibleIndex = 1;
 
-            GridColumn col2 = gridView1.Columns.AddVisible("document_date", "التاريخ");
-            col2.FieldName = "document_date";
-            col2.VisibleIndex = 2;
+            GridColumn colDate = gridView1.Columns.AddVisible("document_date", "التاريخ");
+            colDate.FieldName = "document_date";
+            colDate.VisibleIndex = 2;
 
             string warehouseField = _type == "receipt" ? "ToWarehouseName" : "FromWarehouseName";
-            GridColumn col3 = gridView1.Columns.AddVisible(warehouseField, "المخزن");
-            col3.FieldName = warehouseField;
-            col3.VisibleIndex = 3;
+            GridColumn colWarehouse = gridView1.Columns.AddVisible(warehouseField, "المخزن");
+            colWarehouse.FieldName = warehouseField;
+            colWarehouse.VisibleIndex = 3;
 
             if (_type == "transfer")
             {
-                GridColumn col4 = gridView1.Columns.AddVisible("ToWarehouseName", "المخزن المحول إليه");
-                col4.FieldName = "ToWarehouseName";
-                col4.VisibleIndex = 4;
+                GridColumn colToWarehouse = gridView1.Columns.AddVisible("ToWarehouseName", "المخزن المحول إليه");
+                colToWarehouse.FieldName = "ToWarehouseName";
+                colToWarehouse.VisibleIndex = 4;
             }
 
             if (_type == "issue")
@@ -128,30 +128,30 @@ namespace elevator_desktop.Forms.Inventory.Documents
                 recipientCol.VisibleIndex = 4;
             }
 
-            GridColumn col5 = gridView1.Columns.AddVisible("CreatorName", "المنشئ");
-            col5.FieldName = "CreatorName";
-            col5.VisibleIndex = (_type == "transfer" || _type == "issue") ? 5 : 4;
+            GridColumn colCreator = gridView1.Columns.AddVisible("CreatorName", "المنشئ");
+            colCreator.FieldName = "CreatorName";
+            colCreator.VisibleIndex = (_type == "transfer" || _type == "issue") ? 5 : 4;
 
-            GridColumn col6 = gridView1.Columns.AddVisible("items_count", "عدد الأصناف");
-            col6.FieldName = "items_count";
-            col6.VisibleIndex = (_type == "transfer" || _type == "issue") ? 6 : 5;
-            col6.AppearanceCell.Options.UseTextOptions = true;
-            col6.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            GridColumn colItemsCount = gridView1.Columns.AddVisible("items_count", "عدد الأصناف");
+            colItemsCount.FieldName = "items_count";
+            colItemsCount.VisibleIndex = (_type == "transfer" || _type == "issue") ? 6 : 5;
+            colItemsCount.AppearanceCell.Options.UseTextOptions = true;
+            colItemsCount.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
 
-            GridColumn col7 = gridView1.Columns.AddVisible("status", "الحالة");
-            col7.FieldName = "status";
-            col7.VisibleIndex = (_type == "transfer" || _type == "issue") ? 7 : 6;
-            col7.AppearanceCell.Options.UseTextOptions = true;
-            col7.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            GridColumn colStatus = gridView1.Columns.AddVisible("status", "الحالة");
+            colStatus.FieldName = "status";
+            colStatus.VisibleIndex = (_type == "transfer" || _type == "issue") ? 7 : 6;
+            colStatus.AppearanceCell.Options.UseTextOptions = true;
+            colStatus.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
 
-            GridColumn col8 = gridView1.Columns.AddVisible("notes", "الملاحظات");
-            col8.FieldName = "notes";
-            col8.VisibleIndex = (_type == "transfer" || _type == "issue") ? 8 : 7;
+            GridColumn colNotes = gridView1.Columns.AddVisible("notes", "الملاحظات");
+            colNotes.FieldName = "notes";
+            colNotes.VisibleIndex = (_type == "transfer" || _type == "issue") ? 8 : 7;
 
-            GridColumn col9 = gridView1.Columns.AddVisible("actions", "الإجراءات");
-            col9.ColumnEdit = _actionsRepo;
-            col9.VisibleIndex = (_type == "transfer" || _type == "issue") ? 9 : 8;
-            col9.Width = 150;
+            GridColumn colActions = gridView1.Columns.AddVisible("actions", "الإجراءات");
+            colActions.ColumnEdit = _actionsRepo;
+            colActions.VisibleIndex = (_type == "transfer" || _type == "issue") ? 9 : 8;
+            colActions.Width = 150;
 
             // Hook up custom row numbering
             gridView1.CustomUnboundColumnData += (s, e) =>

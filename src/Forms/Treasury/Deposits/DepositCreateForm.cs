@@ -102,8 +102,8 @@ namespace elevator_desktop.Forms.Treasury.Deposits
                     lueBranch.Properties.ValueMember = "id";
 
                     // Set default branch matches treasury
-                    var t = treasuries.FirstOrDefault(x => x.id == _treasuryId);
-                    if (t != null) lueBranch.EditValue = t.branch_id;
+                    var treasury = treasuries.FirstOrDefault(x => x.id == _treasuryId);
+                    if (treasury != null) lueBranch.EditValue = treasury.branch_id;
                 }
 
                 // 3. Chart of Accounts

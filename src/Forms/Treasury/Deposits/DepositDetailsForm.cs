@@ -171,18 +171,18 @@ namespace elevator_desktop.Forms.Treasury.Deposits
                         currentY += 60;
 
                         // Signatures
-                        float halfWidth = (pageWidth - 40) / 3;
+                        float signWidth = (pageWidth - 40) / 3;
                         args.Graph.StringFormat = new BrickStringFormat(StringAlignment.Center);
                         args.Graph.Font = new Font("Tahoma", 9, FontStyle.Bold);
                         
-                        args.Graph.DrawString("أمين الخزينة", Color.Black, new RectangleF(20 + (halfWidth * 2), currentY, halfWidth, 20), BorderSide.None);
-                        args.Graph.DrawString("المحاسب", Color.Black, new RectangleF(20 + halfWidth, currentY, halfWidth, 20), BorderSide.None);
-                        args.Graph.DrawString("مدير الحسابات", Color.Black, new RectangleF(20, currentY, halfWidth, 20), BorderSide.None);
+                        args.Graph.DrawString("أمين الخزينة", Color.Black, new RectangleF(20 + (signWidth * 2), currentY, signWidth, 20), BorderSide.None);
+                        args.Graph.DrawString("المحاسب", Color.Black, new RectangleF(20 + signWidth, currentY, signWidth, 20), BorderSide.None);
+                        args.Graph.DrawString("مدير الحسابات", Color.Black, new RectangleF(20, currentY, signWidth, 20), BorderSide.None);
 
                         currentY += 40;
-                        args.Graph.DrawLine(new PointF(20 + (halfWidth * 2) + 10, currentY), new PointF(20 + (halfWidth * 3) - 10, currentY), Color.Black, 1);
-                        args.Graph.DrawLine(new PointF(20 + halfWidth + 10, currentY), new PointF(20 + (halfWidth * 2) - 10, currentY), Color.Black, 1);
-                        args.Graph.DrawLine(new PointF(30, currentY), new PointF(20 + halfWidth - 10, currentY), Color.Black, 1);
+                        args.Graph.DrawLine(new PointF(20 + (signWidth * 2) + 10, currentY), new PointF(20 + (signWidth * 3) - 10, currentY), Color.Black, 1);
+                        args.Graph.DrawLine(new PointF(20 + signWidth + 10, currentY), new PointF(20 + (signWidth * 2) - 10, currentY), Color.Black, 1);
+                        args.Graph.DrawLine(new PointF(30, currentY), new PointF(20 + signWidth - 10, currentY), Color.Black, 1);
 
                         currentY += 40;
                         args.Graph.Font = new Font("Tahoma", 7, FontStyle.Regular);
