@@ -122,10 +122,10 @@ namespace elevator_desktop.Helpers
 
             // Totals Section
             html.Append("<div class=\"totals-section\"><div class=\"totals-box\">");
-            html.Append("<div class=\"total-row\"><span>المجموع الفرعي:</span><span>" + ((invoice.subtotal) ?? 0).ToString("n2") + " ريال</span></div>");
+            html.Append("<div class=\"total-row\"><span>المجموع الفرعي:</span><span>" + (invoice.subtotal ?? 0).ToString("n2") + " ريال</span></div>");
             decimal totalDisc = (invoice.subtotal ?? 0) + (invoice.tax_amount ?? 0) - (invoice.total_amount ?? 0);
             html.Append("<div class=\"total-row\"><span>إجمالي الخصم:</span><span>" + totalDisc.ToString("n2") + " ريال</span></div>");
-            html.Append("<div class=\"total-row\"><span>إجمالي الضريبة (15%):</span><span>" + ((invoice.tax_amount) ?? 0).ToString("n2") + " ريال</span></div>");
+            html.Append("<div class=\"total-row\"><span>إجمالي الضريبة (15%):</span><span>" + (invoice.tax_amount ?? 0).ToString("n2") + " ريال</span></div>");
             html.Append("<div class=\"total-row grand-total\"><span>المبلغ الإجمالي:</span><span>" + (invoice.total_amount ?? 0).ToString("n2") + " ريال سعودي</span></div>");
             html.Append("</div></div>");
 

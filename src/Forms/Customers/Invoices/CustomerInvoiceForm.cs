@@ -298,8 +298,7 @@ namespace elevator_desktop.Forms.Customers.Invoices
             lueCustomer.Properties.ShowHeader = true;
             lueCustomer.Properties.BestFit();
 
-            var contractsData = await _customerService.GetCustomerContracts();
-            _availableContracts = contractsData;
+            _availableContracts = await _customerService.GetCustomerContracts();
             var filteredContracts = (_availableContracts ?? new List<CustomerContract>()).Where(c => c != null && c.id > 0).ToList();
             
             lueContract.Properties.DataSource = filteredContracts;

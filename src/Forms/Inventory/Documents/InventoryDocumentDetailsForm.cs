@@ -212,8 +212,7 @@ namespace elevator_desktop.Forms.Inventory.Documents
 
                         if (companyId > 0)
                         {
-                            var result = await compService.GetCompany(companyId);
-                            co = result;
+                            co = await compService.GetCompany(companyId);
                              // Cache it if possible
                             if (SessionManager.User != null && co != null) 
                                 SessionManager.User.company = co;
@@ -294,12 +293,10 @@ namespace elevator_desktop.Forms.Inventory.Documents
                         // 2. Company Info (Right Aligned, Top)
                         args.Graph.StringFormat = new BrickStringFormat(StringAlignment.Far);
                         
-                        var fontComp = new Font("Tahoma", 11, FontStyle.Bold);
-                        args.Graph.Font = fontComp;
+                        args.Graph.Font = new Font("Tahoma", 11, FontStyle.Bold);
                         args.Graph.DrawString(compName, Color.Black, new RectangleF(0, 0, headerWidth, 20), BorderSide.None);
                         
-                        var fontSmall = new Font("Tahoma", 9, FontStyle.Regular);
-                        args.Graph.Font = fontSmall;
+                        args.Graph.Font = new Font("Tahoma", 9, FontStyle.Regular);
                         args.Graph.DrawString(compAddr, Color.Gray, new RectangleF(0, 20, headerWidth, 20), BorderSide.None);
                         args.Graph.DrawString("هاتف: " + compPhone, Color.Gray, new RectangleF(0, 38, headerWidth, 20), BorderSide.None);
                         if (!string.IsNullOrEmpty(compTaxNum))
@@ -308,8 +305,7 @@ namespace elevator_desktop.Forms.Inventory.Documents
 
                         // 3. Document Title (Center)
                         args.Graph.StringFormat = new BrickStringFormat(StringAlignment.Center);
-                        var fontTitle = new Font("Tahoma", 16, FontStyle.Bold);
-                        args.Graph.Font = fontTitle;
+                        args.Graph.Font = new Font("Tahoma", 16, FontStyle.Bold);
                         args.Graph.DrawString(typeName, Color.Navy, new RectangleF(0, 70, headerWidth, 30), BorderSide.None);
 
                         // Separator Line
@@ -318,8 +314,7 @@ namespace elevator_desktop.Forms.Inventory.Documents
                         // 4. Doc Info (Below Title)
                         float infoY = 115;
                         args.Graph.StringFormat = new BrickStringFormat(StringAlignment.Near);
-                        var fontInfo = new Font("Tahoma", 10, FontStyle.Bold);
-                        args.Graph.Font = fontInfo;
+                        args.Graph.Font = new Font("Tahoma", 10, FontStyle.Bold);
                         
                         args.Graph.DrawString("رقم المستند: " + _document.document_number, Color.Black, new RectangleF(0, infoY, 300, 20), BorderSide.None);
                         args.Graph.DrawString("التاريخ: " + _document.date.ToString("yyyy-MM-dd"), Color.Black, new RectangleF(headerWidth - 250, infoY, 250, 20), BorderSide.None);

@@ -50,8 +50,7 @@ namespace elevator_desktop.Forms.Inventory.Items
         {
             try
             {
-                var item = await _inventoryService.GetItem(_itemId);
-                _item = item;
+                _item = await _inventoryService.GetItem(_itemId);
                 if (_item == null)
                 {
                     XtraMessageBox.Show("تعذر جلب بيانات الصنف");

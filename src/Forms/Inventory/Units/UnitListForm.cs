@@ -121,8 +121,7 @@ namespace elevator_desktop.Forms.Inventory.Units
                 {
                     if (e.Value != null)
                     {
-                        bool val = (bool)e.Value;
-                        e.DisplayText = val ? "نشط" : "غير نشط";
+                        e.DisplayText = (bool)e.Value ? "نشط" : "غير نشط";
                     }
                 }
             };
